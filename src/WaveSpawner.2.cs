@@ -477,26 +477,18 @@ public partial class WaveSpawner : MonoBehaviour {
             GameObject.Find("UpgradeAvailable").light.enabled = true;
             GameObject.Find ("Upgrade Station").animation.Play ("UpgradeStation1Up");
             PlayerPrefs.SetInt ("WaveCompleted", PlayerPrefs.GetInt ("WaveCompleted")+1);
-            // The first check moves a set from 0 to 1 only when that difficulty flag is set. The
-            // second check then moves 1 to 2 in the same frame, with or without the flag. So a
-            // first clear on Medium jumps straight from 0 to 2, and a stored 1 becomes 2 on any
-            // difficulty.
+            // A set moves from 0 to 1 only when that difficulty flag is set. The 1 is left for the
+            // challenges pages, which pay one UnlockPoint for it and then store 2.
             if(PlayerPrefs.GetInt("Medium") == 1 && PlayerPrefs.GetInt("RecruitSetCompleted") == 0)
                 PlayerPrefs.SetInt("RecruitSetCompleted",1);
-            if(PlayerPrefs.GetInt("RecruitSetCompleted") == 1)
-                PlayerPrefs.SetInt("RecruitSetCompleted",2);
             
-            // This follows the same 0 to 1 to 2 chain as above, for Hard and HeroSetCompleted.
+            // The same 0 to 1 step as above, for Hard and HeroSetCompleted.
             if(PlayerPrefs.GetInt("Hard") == 1 && PlayerPrefs.GetInt("HeroSetCompleted") == 0)
                 PlayerPrefs.SetInt("HeroSetCompleted",1);
-            if(PlayerPrefs.GetInt("HeroSetCompleted") == 1)
-                PlayerPrefs.SetInt("HeroSetCompleted",2);
             
-            // This follows the same 0 to 1 to 2 chain as above, for Expert and EliteSetCompleted.
+            // The same 0 to 1 step as above, for Expert and EliteSetCompleted.
             if(PlayerPrefs.GetInt("Expert") == 1 && PlayerPrefs.GetInt("EliteSetCompleted") == 0)
                 PlayerPrefs.SetInt("EliteSetCompleted",1);
-            if(PlayerPrefs.GetInt("EliteSetCompleted") == 1)
-                PlayerPrefs.SetInt("EliteSetCompleted",2);
             
             // Each check overwrites the label set by the one before it. If several difficulty
             // flags are nonzero, the last one in the order Easy, Medium, Hard, Expert decides the

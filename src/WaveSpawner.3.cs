@@ -3,7 +3,6 @@ using System.Collections;
 
 
 public partial class WaveSpawner : MonoBehaviour {
-public bool roundRunning;
 
 //Wave countdown between waves
 public IEnumerator CountdownUpgrade() {
@@ -76,6 +75,7 @@ GameObject.Find ("SkipCountdownText").renderer.enabled = true;
 }
 
 //------------------------------ROUND ONE------------------------
+#if false // The WaveSpawner.4.cs version of WaveOne is built; this one calls spawners that exist nowhere.
 public IEnumerator WaveOne() {
 //Writing Text	
 yield return StartCoroutine( NewEnemy() );
@@ -122,6 +122,7 @@ StartCoroutine( EnemySpawnWaveOne() );
 // StartCoroutine call is yielded.
 StartCoroutine( CrawlerSpawnWaveOne() );
 }
+#endif
 
 /// <summary>
 /// Types "NEW ENEMY TYPE" one letter at a time with a click, blinks a cursor, then deletes it
@@ -241,6 +242,7 @@ GameObject.Find("TextClick").audio.Play();
 }
 
 //------------------------------ROUND TWO------------------------
+#if false // The WaveSpawner.4.cs versions of WaveTwo to WaveFive are built; these call spawners that exist nowhere.
 public IEnumerator WaveTwo() {
 //Countdown
 yield return StartCoroutine( "CountdownUpgrade" );
@@ -457,6 +459,7 @@ StartCoroutine( EnemySpawnWaveFive() );
 StartCoroutine( CrawlerSpawnWaveFive() );
 StartCoroutine( TankSpawnWaveFive() );
 }
+#endif
 
 //------------------------------MUSIC FADING------------------------
 public IEnumerator MusicFade() {
@@ -770,8 +773,8 @@ wave5 = false;
 wave6 = false;
 wave7 = false;
 wave8 = false;
-wave9 = true;
-wave10 = false;
+wave9 = false;
+wave10 = true;
 wave11 = false;
 wave12 = false;
 wave13 = false;
@@ -826,222 +829,8 @@ GameObject.Find("SupplyCrate2Marker").guiTexture.enabled = false;
 GameObject.Find("UpgradeStationMarker").guiTexture.enabled = false;
 }
 
-//------------------------------ROUND ELEVEN------------------------
-public IEnumerator WaveEleven() {
-//Start Supplies
-StartCoroutine( SuppliesTwo() );
-
-//Countdown
-yield return StartCoroutine( "Countdown" );
-
-//Countdown finish
-roundRunning = true;
-
-//Lighting up station
-GameObject.Find("UpgradeUn-Available").light.enabled = true;
-GameObject.Find("UpgradeAvailable").light.enabled = false;
-
-//Lowering station
-GameObject.Find ("Upgrade Station").animation.Play("UpgradeStation1Down");
-
-//Writing Text	
-waveText.GetComponent<TextMesh>().text = "11";
-
-wave1 = false;
-wave2 = false;
-wave3 = false;
-wave4 = false;
-wave5 = false;
-wave6 = false;
-wave7 = false;
-wave8 = false;
-wave9 = false;
-wave10 = false;
-wave11 = true;
-wave12 = false;
-wave13 = false;
-wave14 = false;
-wave15 = false;
-wave16 = false;
-wave17 = false;
-wave18 = false;
-wave19 = false;
-wave20 = false;
-
-//How many enemies?
-amountEnemies = 22;
-amountEnemiesCrawlers = 3;
-// 22 standard plus 3 crawlers gives 25.
-enemiesAlive = 25;
-
-//Playing Monster music
-StartCoroutine( MusicRise() );
-
-//Spawn Functions
-StartCoroutine( EnemySpawnWaveEleven() );
-StartCoroutine( CrawlerSpawnWaveEleven() );
-}
-
-//------------------------------ROUND TWELVE------------------------
-public IEnumerator WaveTwelve() {
-//Countdown
-yield return StartCoroutine( "Countdown" );
-
-//Countdown finish
-roundRunning = true;
-
-//Lighting up station
-GameObject.Find("UpgradeUn-Available").light.enabled = true;
-GameObject.Find("UpgradeAvailable").light.enabled = false;
-
-//Lowering station
-GameObject.Find ("Upgrade Station").animation.Play("UpgradeStation1Down");
-
-//Writing Text	
-waveText.GetComponent<TextMesh>().text = "12";
-
-wave1 = false;
-wave2 = false;
-wave3 = false;
-wave4 = false;
-wave5 = false;
-wave6 = false;
-wave7 = false;
-wave8 = false;
-wave9 = false;
-wave10 = false;
-wave11 = false;
-wave12 = true;
-wave13 = false;
-wave14 = false;
-wave15 = false;
-wave16 = false;
-wave17 = false;
-wave18 = false;
-wave19 = false;
-wave20 = false;
-
-//How many enemies?
-amountEnemies = 25;
-amountEnemiesCrawlers = 5;
-// 25 standard plus 5 crawlers gives 30.
-enemiesAlive = 30;
-
-//Playing Monster music
-StartCoroutine( MusicRise() );
-
-//Spawn Functions
-StartCoroutine( EnemySpawnWaveTwelve() );
-StartCoroutine( CrawlerSpawnWaveTwelve() );
-}
-
-//------------------------------ROUND THIRTEEN------------------------
-public IEnumerator WaveThirteen() {
-//Countdown
-yield return StartCoroutine( "Countdown" );
-
-//Countdown finish
-roundRunning = true;
-
-//Lighting up station
-GameObject.Find("UpgradeUn-Available").light.enabled = true;
-GameObject.Find("UpgradeAvailable").light.enabled = false;
-
-//Lowering station
-GameObject.Find ("Upgrade Station").animation.Play("UpgradeStation1Down");
-
-//Writing Text	
-waveText.GetComponent<TextMesh>().text = "13";
-
-wave1 = false;
-wave2 = false;
-wave3 = false;
-wave4 = false;
-wave5 = false;
-wave6 = false;
-wave7 = false;
-wave8 = false;
-wave9 = false;
-wave10 = false;
-wave11 = false;
-wave12 = false;
-wave13 = true;
-wave14 = false;
-wave15 = false;
-wave16 = false;
-wave17 = false;
-wave18 = false;
-wave19 = false;
-wave20 = false;
-
-//How many enemies?
-amountEnemies = 30;
-amountEnemiesCrawlers = 5;
-// 30 standard plus 5 crawlers gives 35.
-enemiesAlive = 35;
-
-//Playing Monster music
-StartCoroutine( MusicRise() );
-
-//Spawn Functions
-StartCoroutine( EnemySpawnWaveThirteen() );
-StartCoroutine( CrawlerSpawnWaveThirteen() );
-}
-
-//------------------------------ROUND FOURTEEN------------------------
-public IEnumerator WaveFourteen() {
-//Countdown
-yield return StartCoroutine( "Countdown" );
-
-//Countdown finish
-roundRunning = true;
-
-//Lighting up station
-GameObject.Find("UpgradeUn-Available").light.enabled = true;
-GameObject.Find("UpgradeAvailable").light.enabled = false;
-
-//Lowering station
-GameObject.Find ("Upgrade Station").animation.Play("UpgradeStation1Down");
-
-//Writing Text	
-waveText.GetComponent<TextMesh>().text = "14";
-
-wave1 = false;
-wave2 = false;
-wave3 = false;
-wave4 = false;
-wave5 = false;
-wave6 = false;
-wave7 = false;
-wave8 = false;
-wave9 = false;
-wave10 = false;
-wave11 = false;
-wave12 = false;
-wave13 = false;
-wave14 = true;
-wave15 = false;
-wave16 = false;
-wave17 = false;
-wave18 = false;
-wave19 = false;
-wave20 = false;
-
-//How many enemies?
-amountEnemies = 33;
-amountEnemiesCrawlers = 7;
-// 33 standard plus 7 crawlers gives 40.
-enemiesAlive = 40;
-
-//Playing Monster music
-StartCoroutine( MusicRise() );
-
-//Spawn Functions
-StartCoroutine( EnemySpawnWaveFourteen() );
-StartCoroutine( CrawlerSpawnWaveFourteen() );
-}
-
 //------------------------------ROUND FIFTEEN------------------------
+#if false // The boss WaveFifteen of WaveSpawner.6.cs is built; this version calls spawners that exist nowhere.
 public IEnumerator WaveFifteen() {
 //Countdown
 yield return StartCoroutine( "Countdown" );
@@ -1096,6 +885,7 @@ StartCoroutine( CrawlerSpawnWaveFifteen() );
 // A third spawner runs alongside the other two for the single orb.
 StartCoroutine( OrbSpawnWaveFifteen() );
 }
+#endif
 
 //------------------------------ROUND SIXTEEN------------------------
 public IEnumerator WaveSixteen() {

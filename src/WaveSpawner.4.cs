@@ -375,8 +375,8 @@ public partial class WaveSpawner : MonoBehaviour {
 	yield return new WaitForSeconds(6);
 	
 	for (int i2 = 0; i2 < amountEnemiesCrawlers; i2++) {
-			GameObject crawlerEnemyPrefab = crawlerEnemyPrefabs[Random.Range(0, crawlerEnemyPrefabs.Length)];
-			Transform crawlerSpawnPoint = crawlerSpawnPoints[Random.Range(0, crawlerSpawnPoints.Length)];
+			GameObject crawlerEnemyPrefab = crawlerPrefabs[Random.Range(0, crawlerPrefabs.Length)];
+			Transform crawlerSpawnPoint = crawlerPoints[Random.Range(0, crawlerPoints.Length)];
 			Instantiate(crawlerEnemyPrefab, crawlerSpawnPoint.position, crawlerSpawnPoint.rotation);
 			yield return new WaitForSeconds(Random.Range(4, 4));
 		}
@@ -389,8 +389,8 @@ public partial class WaveSpawner : MonoBehaviour {
 	yield return new WaitForSeconds(4);
 	
 	for (int i3 = 0; i3 < amountEnemiesOrbs; i3++) {
-			GameObject orbEnemyPrefab = orbEnemyPrefabs[Random.Range(0, orbEnemyPrefabs.Length)];
-			Transform orbSpawnPoint = orbSpawnPoints[Random.Range(0, orbSpawnPoints.Length)];
+			GameObject orbEnemyPrefab = orbPrefabs[Random.Range(0, orbPrefabs.Length)];
+			Transform orbSpawnPoint = orbPoints[Random.Range(0, orbPoints.Length)];
 			Instantiate(orbEnemyPrefab, orbSpawnPoint.position, orbSpawnPoint.rotation);
 			yield return new WaitForSeconds(Random.Range(4, 4));
 		}
@@ -463,8 +463,8 @@ public partial class WaveSpawner : MonoBehaviour {
 	yield return new WaitForSeconds(6);
 	
 	for (int i2 = 0; i2 < amountEnemiesCrawlers; i2++) {
-			GameObject crawlerEnemyPrefab = crawlerEnemyPrefabs[Random.Range(0, crawlerEnemyPrefabs.Length)];
-			Transform crawlerSpawnPoint = crawlerSpawnPoints[Random.Range(0, crawlerSpawnPoints.Length)];
+			GameObject crawlerEnemyPrefab = crawlerPrefabs[Random.Range(0, crawlerPrefabs.Length)];
+			Transform crawlerSpawnPoint = crawlerPoints[Random.Range(0, crawlerPoints.Length)];
 			Instantiate(crawlerEnemyPrefab, crawlerSpawnPoint.position, crawlerSpawnPoint.rotation);
 			yield return new WaitForSeconds(Random.Range(4, 4));
 		}
@@ -476,8 +476,8 @@ public partial class WaveSpawner : MonoBehaviour {
 	yield return new WaitForSeconds(4);
 	
 	for (int i3 = 0; i3 < amountEnemiesOrbs; i3++) {
-			GameObject orbEnemyPrefab = orbEnemyPrefabs[Random.Range(0, orbEnemyPrefabs.Length)];
-			Transform orbSpawnPoint = orbSpawnPoints[Random.Range(0, orbSpawnPoints.Length)];
+			GameObject orbEnemyPrefab = orbPrefabs[Random.Range(0, orbPrefabs.Length)];
+			Transform orbSpawnPoint = orbPoints[Random.Range(0, orbPoints.Length)];
 			Instantiate(orbEnemyPrefab, orbSpawnPoint.position, orbSpawnPoint.rotation);
 			yield return new WaitForSeconds(Random.Range(4, 4));
 		}
@@ -546,8 +546,8 @@ public partial class WaveSpawner : MonoBehaviour {
 	yield return new WaitForSeconds(6);
 	
 	for (int i2 = 0; i2 < amountEnemiesCrawlers; i2++) {
-			GameObject crawlerEnemyPrefab = crawlerEnemyPrefabs[Random.Range(0, crawlerEnemyPrefabs.Length)];
-			Transform crawlerSpawnPoint = crawlerSpawnPoints[Random.Range(0, crawlerSpawnPoints.Length)];
+			GameObject crawlerEnemyPrefab = crawlerPrefabs[Random.Range(0, crawlerPrefabs.Length)];
+			Transform crawlerSpawnPoint = crawlerPoints[Random.Range(0, crawlerPoints.Length)];
 			Instantiate(crawlerEnemyPrefab, crawlerSpawnPoint.position, crawlerSpawnPoint.rotation);
 			yield return new WaitForSeconds(Random.Range(4, 4));
 		}
@@ -559,8 +559,8 @@ public partial class WaveSpawner : MonoBehaviour {
 	yield return new WaitForSeconds(4);
 	
 	for (int i3 = 0; i3 < amountEnemiesOrbs; i3++) {
-			GameObject orbEnemyPrefab = orbEnemyPrefabs[Random.Range(0, orbEnemyPrefabs.Length)];
-			Transform orbSpawnPoint = orbSpawnPoints[Random.Range(0, orbSpawnPoints.Length)];
+			GameObject orbEnemyPrefab = orbPrefabs[Random.Range(0, orbPrefabs.Length)];
+			Transform orbSpawnPoint = orbPoints[Random.Range(0, orbPoints.Length)];
 			Instantiate(orbEnemyPrefab, orbSpawnPoint.position, orbSpawnPoint.rotation);
 			yield return new WaitForSeconds(Random.Range(4, 4));
 		}
@@ -629,8 +629,8 @@ public partial class WaveSpawner : MonoBehaviour {
 	yield return new WaitForSeconds(6);
 	
 	for (int i2 = 0; i2 < amountEnemiesCrawlers; i2++) {
-			GameObject crawlerEnemyPrefab = crawlerEnemyPrefabs[Random.Range(0, crawlerEnemyPrefabs.Length)];
-			Transform crawlerSpawnPoint = crawlerSpawnPoints[Random.Range(0, crawlerSpawnPoints.Length)];
+			GameObject crawlerEnemyPrefab = crawlerPrefabs[Random.Range(0, crawlerPrefabs.Length)];
+			Transform crawlerSpawnPoint = crawlerPoints[Random.Range(0, crawlerPoints.Length)];
 			Instantiate(crawlerEnemyPrefab, crawlerSpawnPoint.position, crawlerSpawnPoint.rotation);
 			yield return new WaitForSeconds(Random.Range(4, 4));
 		}
@@ -642,8 +642,8 @@ public partial class WaveSpawner : MonoBehaviour {
 	yield return new WaitForSeconds(4);
 	
 	for (int i3 = 0; i3 < amountEnemiesOrbs; i3++) {
-			GameObject orbEnemyPrefab = orbEnemyPrefabs[Random.Range(0, orbEnemyPrefabs.Length)];
-			Transform orbSpawnPoint = orbSpawnPoints[Random.Range(0, orbSpawnPoints.Length)];
+			GameObject orbEnemyPrefab = orbPrefabs[Random.Range(0, orbPrefabs.Length)];
+			Transform orbSpawnPoint = orbPoints[Random.Range(0, orbPoints.Length)];
 			Instantiate(orbEnemyPrefab, orbSpawnPoint.position, orbSpawnPoint.rotation);
 			yield return new WaitForSeconds(Random.Range(4, 4));
 		}

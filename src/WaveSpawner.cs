@@ -57,6 +57,7 @@ public partial class WaveSpawner : MonoBehaviour {
 	public AudioClip[] heroicDialogue;
 	public AudioClip[] waveDialogue;
 	public AudioClip[] randomDialogue;
+	public GameObject[] WaveDialogue;
 	
 	public Texture controlsScreen;
 	
@@ -67,6 +68,7 @@ public partial class WaveSpawner : MonoBehaviour {
         Application.targetFrameRate = 300;
 		
     }
+#if false // WaveSpawner.4.cs holds the built Start, which does the same steps.
     // Use this for initialization
     IEnumerator Start() {
         music = GameObject.Find("Music");
@@ -103,6 +105,7 @@ public partial class WaveSpawner : MonoBehaviour {
         StartCoroutine( WaveOne());
 		
     }
+#endif
 	
 	void OnGUI () {
 
@@ -274,5 +277,6 @@ public partial class WaveSpawner : MonoBehaviour {
     }
 
     public void SetAliveZero () {
+        enemiesAlive = 0;
     }
 }

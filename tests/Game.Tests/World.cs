@@ -6,9 +6,12 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>Each test starts in an empty world, as the game does when Unity loads a scene.</summary>
-public abstract class World
+public abstract class World : IDisposable
 {
 	protected World() { Host.Reset(); }
+
+	/// <summary>No script threw while the test ran.</summary>
+	public void Dispose() { Assert.Empty(Host.Errors); }
 
 	/// <summary>A scene object holding these components.</summary>
 	protected static GameObject Make(string name, params Type[] components)
