@@ -73,7 +73,7 @@ public class ControlPanel : MonoBehaviour
 						((MouseLook)GameObject.Find("Main Camera").GetComponent(typeof(MouseLook))).enabled = false;
 						((MouseLook)GameObject.Find("Player").GetComponent(typeof(MouseLook))).enabled = false;
 						((RigidController)GameObject.Find("Player").GetComponent(typeof(RigidController))).enabled = false;
-						((WeaponManager)GameObject.Find("WeaponManager").GetComponent(typeof(WeaponManager))).enabled = false;
+						((WeaponManager1)GameObject.Find("WeaponManager").GetComponent(typeof(WeaponManager1))).enabled = false;
 						((MouseLook)GameObject.Find("Weapon Camera").GetComponent(typeof(MouseLook))).enabled = false;
 						// Kinematic, so physics stops moving the player while its controller is
 						// off.
@@ -95,7 +95,7 @@ public class ControlPanel : MonoBehaviour
 						((MouseLook)GameObject.Find("Main Camera").GetComponent(typeof(MouseLook))).enabled = true;
 						((MouseLook)GameObject.Find("Player").GetComponent(typeof(MouseLook))).enabled = true;
 						((RigidController)GameObject.Find("Player").GetComponent(typeof(RigidController))).enabled = true;
-						((WeaponManager)GameObject.Find("WeaponManager").GetComponent(typeof(WeaponManager))).enabled = true;
+						((WeaponManager1)GameObject.Find("WeaponManager").GetComponent(typeof(WeaponManager1))).enabled = true;
 						((MouseLook)GameObject.Find("Weapon Camera").GetComponent(typeof(MouseLook))).enabled = true;
 						GameObject.Find("Player").rigidbody.isKinematic = false;
 						GameObject.Find("Weapon Camera").camera.cullingMask = 896;

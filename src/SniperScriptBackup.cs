@@ -3,7 +3,7 @@ using System;
 using System.Collections;
 
 [System.Serializable]
-public class SniperScriptBackup : MonoBehaviour
+public class SniperScript : MonoBehaviour
 {
 	public FireMode Mode= FireMode.semi;
 	public AudioClip soundFire;
@@ -55,7 +55,7 @@ public class SniperScriptBackup : MonoBehaviour
 	public GUISkin mySkin;
 	private int m_LastFrameShot= -1;
 	private float nextFireTime;
-	private bool reloading;
+	public bool reloading;
 	private bool draw;
 	private GameObject weaponCamera;
 	private GameObject mainCamera;
@@ -519,7 +519,7 @@ public class SniperScriptBackup : MonoBehaviour
 	public virtual IEnumerator  LegKick ()
 	{
 		bool flag= true;
-		KickScript kickScript= (KickScript)kickObject.GetComponent("Kick");
+		KickScript kickScript= (KickScript)kickObject.GetComponent("KickScript");
 		if(canKick == flag)
 		{
 			canKick = false;

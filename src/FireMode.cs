@@ -1,0 +1,1 @@
+public enum FireMode { semi, auto }

@@ -1,0 +1,6 @@
+/// <summary>
+/// A ghoul. Its kills count in TotalKills only.
+/// </summary>
+public class ZombieDamageOne : EnemyDamage
+{
+}
