@@ -38,6 +38,7 @@ namespace UnityEngine
 			Input.down.Clear();
 			GUI.calls.Clear();
 			GUI.clicks.Clear();
+			GUI.clickPoint = null;
 			GUI.skin = null;
 			Errors.Clear();
 			Time.now = Time.deltaTime = 0;
@@ -67,6 +68,9 @@ namespace UnityEngine
 
 		/// <summary>The button with this text is clicked in the next frame, if it is drawn then.</summary>
 		public static void Click(string text) { GUI.clicks.Add(text); }
+
+		/// <summary>The screen is clicked at this point in the next frame: the first button drawn there returns true.</summary>
+		public static void ClickAt(float x, float y) { GUI.clickPoint = new Vector2(x, y); }
 
 		public static void Register(string path, Object obj) { Resources.registered[path] = obj; }
 
@@ -128,9 +132,11 @@ namespace UnityEngine
 			foreach (var m in Behaviours())
 			{
 				GUI.origins.Clear();
+				GUI.clips.Clear();
 				m.Call("OnGUI");
 			}
 			GUI.clicks.Clear();
+			GUI.clickPoint = null;
 			Input.down.Clear();
 			EndOfFrame();
 		}

@@ -9,9 +9,27 @@ public abstract class Mission : World
 
 	protected static GameObject Prop(string name) { return Make(name, Display); }
 
-	protected static MouseLook[] Looks()
+	/// <summary>
+	/// The player's rig as the scenes hold it, found both by name and by tag: the two cameras, the
+	/// body, the weapon manager and the sway. Returns the three looks: weapon camera, main camera, body.
+	/// </summary>
+	protected static MouseLook[] Rig()
 	{
-		return new[] { "WeaponCamera", "MainCamera", "Player" }.Select(t => Tagged(t, t, typeof(MouseLook)).GetComponent<MouseLook>()).ToArray();
+		var weaponCamera = Tagged("Weapon Camera", "WeaponCamera", typeof(MouseLook), typeof(Camera));
+		var mainCamera = Tagged("Main Camera", "MainCamera", typeof(MouseLook), typeof(Camera));
+		var body = Tagged("Player", "Player", typeof(MouseLook), typeof(RigidController), typeof(PlayerDamageNew), typeof(Rigidbody), typeof(Collider));
+		Tagged("WeaponManager", "WeaponManager", typeof(WeaponManager1)).GetComponent<WeaponManager1>().weapons = new GameObject[8];
+		Make("DelayScript", typeof(SwayScript), typeof(Animation));
+		return new[] { weaponCamera, mainCamera, body }.Select(g => g.GetComponent<MouseLook>()).ToArray();
+	}
+
+	protected static T Find<T>(string name) { return GameObject.Find(name).GetComponent<T>(); }
+
+	/// <summary>A frame in which the screen is clicked at this point.</summary>
+	protected static void Tap(float x, float y)
+	{
+		Host.ClickAt(x, y);
+		Host.Frame();
 	}
 
 	protected static GameObject Enemy(string name, string tag)

@@ -12,7 +12,7 @@ public class WaveSpawnerTests : Mission
 	{
 		PlayerPrefs.SetInt("ShowControlsScreen", showControls);
 		Scene(Names);
-		looks = Looks();
+		looks = Rig();
 		var g = Make("Spawner");
 		spawner = g.AddComponent<WaveSpawner>();
 		spawner.spawnPoints = Points("Ghoul Point", -5, 5);
