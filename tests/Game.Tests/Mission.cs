@@ -5,7 +5,7 @@ using UnityEngine;
 public abstract class Mission : World
 {
 	/// <summary>Every kind of display a scene object may carry, so any lookup finds what it asks for.</summary>
-	protected static readonly System.Type[] Display = { typeof(AudioSource), typeof(Animation), typeof(Renderer), typeof(ParticleEmitter), typeof(GUITexture), typeof(GUIText), typeof(Light), typeof(TextMesh) };
+	protected static readonly System.Type[] Display = { typeof(AudioSource), typeof(Animation), typeof(Renderer), typeof(ParticleEmitter), typeof(GUITexture), typeof(GUIText), typeof(Light), typeof(TextMesh), typeof(Camera) };
 
 	protected static GameObject Prop(string name) { return Make(name, Display); }
 
