@@ -452,25 +452,17 @@ public partial class WaveSpawnerTAD : MonoBehaviour {
 			// WaveCompleted at 20.
 			PlayerPrefs.SetInt("WaveCompleted", PlayerPrefs.GetInt("WaveCompleted") + 1);
 			// Completion codes are 0 (not done), 1 and 2. This line only sets 1 when the Medium
-			// flag is 1 and the set was not yet done.
+			// flag is 1 and the set was not yet done. The 1 is left for the challenges pages, which
+			// pay one UnlockPoint for it and then store 2.
 			if(PlayerPrefs.GetInt("Medium") == 1 && PlayerPrefs.GetInt("RecruitSetCompleted") == 0)
 				PlayerPrefs.SetInt("RecruitSetCompleted", 1);
-			// Runs right after the line above, so a 1 set there, or one already stored, becomes 2
-			// in the same pass. Example: Medium = 1 and RecruitSetCompleted = 0 gives 1, then 2. A
-			// stored 2 is left alone.
-			if(PlayerPrefs.GetInt("RecruitSetCompleted") == 1)
-				PlayerPrefs.SetInt("RecruitSetCompleted", 2);
-			// The same two steps are used for Hard with HeroSetCompleted.
+			// The same step is used for Hard with HeroSetCompleted.
 			if(PlayerPrefs.GetInt("Hard") == 1 && PlayerPrefs.GetInt("HeroSetCompleted") == 0)
 				PlayerPrefs.SetInt("HeroSetCompleted", 1);
-			if(PlayerPrefs.GetInt("HeroSetCompleted") == 1 )
-				PlayerPrefs.SetInt("HeroSetCompleted", 2);	
-			// The same two steps are used for Expert with EliteSetCompleted. Each difficulty flag
+			// The same step is used for Expert with EliteSetCompleted. Each difficulty flag
 			// is read on its own, so any set of them can be 1 at once.
 			if(PlayerPrefs.GetInt("Expert") == 1 && PlayerPrefs.GetInt("EliteSetCompleted") == 0)
 				PlayerPrefs.SetInt("EliteSetCompleted", 1);
-			if(PlayerPrefs.GetInt("EliteSetCompleted") == 1 )
-				PlayerPrefs.SetInt("EliteSetCompleted", 2);
 			// Zeroes the count even though no further wave follows.
 			SetAliveZero();
 			// Use to end the wave.

@@ -57,6 +57,7 @@ public partial class WaveSpawnerTAD : MonoBehaviour {
 	//Countdowns and numbers
 	
 	public virtual IEnumerator WaveOne(){
+		wave1 = true;
 		enemiesAlive = 6;
 		amountEnemies = 0;
 		amountEnemiesCrawlers = 0;
@@ -406,6 +407,9 @@ public partial class WaveSpawnerTAD : MonoBehaviour {
 		music.audio.volume = (1f);
 	}
 
+	// The boss wave's music comes up the same way.
+	public virtual IEnumerator MusicRiseAlienBoss(){ return MusicRise(); }
+
 	/// <summary>
 	/// The first supply drop runs on its own timer. The sound plays at 0.5 s, the crate animates at
 	/// 6.5 s and the lid panels open at 9 s. The marker and effect then stay on for 15 s, so they
@@ -478,6 +482,13 @@ public partial class WaveSpawnerTAD : MonoBehaviour {
         StartCoroutine (CrawlerSpawnWaveSix());
 		StartCoroutine (MusicRise());
 	}
+
+	// Waves one to five spawn their amountEnemies at wave six's pace.
+	public virtual IEnumerator EnemySpawnWaveOne(){ return EnemySpawnWaveSix(); }
+	public virtual IEnumerator EnemySpawnWaveTwo(){ return EnemySpawnWaveSix(); }
+	public virtual IEnumerator EnemySpawnWaveThree(){ return EnemySpawnWaveSix(); }
+	public virtual IEnumerator EnemySpawnWaveFour(){ return EnemySpawnWaveSix(); }
+	public virtual IEnumerator EnemySpawnWaveFive(){ return EnemySpawnWaveSix(); }
 
 	/// <summary>
 	/// Spawns one enemy every 3 seconds until amountEnemies reaches zero. With 10 enemies the last
@@ -778,6 +789,10 @@ public partial class WaveSpawnerTAD : MonoBehaviour {
 			yield return new WaitForSeconds (4.5f);
 		}
 	}
+	
+	// Wave ten spawns at wave nine's pace.
+	public virtual IEnumerator EnemySpawnWaveTen(){ return EnemySpawnWaveNine(); }
+	public virtual IEnumerator CrawlerSpawnWaveTen(){ return CrawlerSpawnWaveNine(); }
 	
 	/// <summary>
 	/// Same break as round two, with the second crate drop. The new-enemy alert and its 7-second

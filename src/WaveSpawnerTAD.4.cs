@@ -23,14 +23,14 @@ public partial class WaveSpawnerTAD : UnityEngine.MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Only the first crawler prefab is ever used, so enemyCrawlerPrefabs must hold at least one
+	/// Only the first crawler prefab is ever used, so crawlerPrefabs must hold at least one
 	/// entry.
 	/// </summary>
 	public virtual    IEnumerator CrawlerSpawnWaveFourteen()
 	{
 		for (int i =  0; i < amountEnemiesCrawlers; i++) 
 		{
-			UnityEngine.GameObject enemy = ((UnityEngine.GameObject)(enemyCrawlerPrefabs[0]));
+			UnityEngine.GameObject enemy = ((UnityEngine.GameObject)(crawlerPrefabs[0]));
 			UnityEngine.Transform tf = ((UnityEngine.Transform)(spawnPoints[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(spawnPoints))]));
 			UnityEngine.Object.Instantiate(enemy, tf.position, tf.rotation);
 			// Waits 1 or 2 whole seconds between crawlers, since the upper bound is excluded.
@@ -145,24 +145,20 @@ public partial class WaveSpawnerTAD : UnityEngine.MonoBehaviour
 	{
 		for (int i =  0; i < amountEnemiesCrawlers; i++) 
 		{
-			UnityEngine.GameObject enemy = ((UnityEngine.GameObject)(enemyCrawlerPrefabs[0]));
+			UnityEngine.GameObject enemy = ((UnityEngine.GameObject)(crawlerPrefabs[0]));
 			UnityEngine.Transform tf = ((UnityEngine.Transform)(spawnPoints[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(spawnPoints))]));
 			UnityEngine.Object.Instantiate(enemy, tf.position, tf.rotation);
 			yield return new UnityEngine.WaitForSeconds(UnityEngine.Random.Range(1, 5));
 		}
 	}
 	
-	/// <summary>
-	/// Spawns from a fixed index 5 of enemyPrefabs, so the array needs at least six entries.
-	/// </summary>
 	public virtual    IEnumerator OrbSpawnWaveSixteen()
 	{
-		// The loop count comes from amountEnemiesCrawlers, not amountEnemiesOrbs, so this spawns
-		// as many as the crawler routine does.
-		for (int i =  0; i < amountEnemiesCrawlers; i++) 
+		// The wave counts one orb, so the loop runs on amountEnemiesOrbs over the orb arrays.
+		for (int i =  0; i < amountEnemiesOrbs; i++) 
 		{
-			UnityEngine.GameObject enemy = ((UnityEngine.GameObject)(enemyPrefabs[5]));
-			UnityEngine.Transform tf = ((UnityEngine.Transform)(spawnPoints[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(spawnPoints))]));
+			UnityEngine.GameObject enemy = ((UnityEngine.GameObject)(orbPrefabs[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(orbPrefabs))]));
+			UnityEngine.Transform tf = ((UnityEngine.Transform)(orbPoints[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(orbPoints))]));
 			UnityEngine.Object.Instantiate(enemy, tf.position, tf.rotation);
 			// Integer bounds give a 1 or 2 second delay.
 			yield return new UnityEngine.WaitForSeconds(UnityEngine.Random.Range(1, 3));
@@ -228,7 +224,7 @@ public partial class WaveSpawnerTAD : UnityEngine.MonoBehaviour
 	{
 		for (int i =  0; i < amountEnemiesCrawlers; i++) 
 		{
-			UnityEngine.GameObject enemy = ((UnityEngine.GameObject)(enemyCrawlerPrefabs[0]));
+			UnityEngine.GameObject enemy = ((UnityEngine.GameObject)(crawlerPrefabs[0]));
 			UnityEngine.Transform tf = ((UnityEngine.Transform)(spawnPoints[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(spawnPoints))]));
 			UnityEngine.Object.Instantiate(enemy, tf.position, tf.rotation);
 			// Always a one second delay, since Range(1, 2) returns only 1.
@@ -238,11 +234,10 @@ public partial class WaveSpawnerTAD : UnityEngine.MonoBehaviour
 	
 	public virtual    IEnumerator OrbSpawnWaveSeventeen()
 	{
-		// Loop length follows amountEnemiesCrawlers, here 15.
-		for (int i =  0; i < amountEnemiesCrawlers; i++) 
+		for (int i =  0; i < amountEnemiesOrbs; i++) 
 		{
-			UnityEngine.GameObject enemy = ((UnityEngine.GameObject)(enemyPrefabs[5]));
-			UnityEngine.Transform tf = ((UnityEngine.Transform)(spawnPoints[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(spawnPoints))]));
+			UnityEngine.GameObject enemy = ((UnityEngine.GameObject)(orbPrefabs[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(orbPrefabs))]));
+			UnityEngine.Transform tf = ((UnityEngine.Transform)(orbPoints[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(orbPoints))]));
 			UnityEngine.Object.Instantiate(enemy, tf.position, tf.rotation);
 			yield return new UnityEngine.WaitForSeconds(UnityEngine.Random.Range(1, 2));
 		}
@@ -304,7 +299,7 @@ public partial class WaveSpawnerTAD : UnityEngine.MonoBehaviour
 	{
 		for (int i =  0; i < amountEnemiesCrawlers; i++) 
 		{
-			UnityEngine.GameObject enemy = ((UnityEngine.GameObject)(enemyCrawlerPrefabs[0]));
+			UnityEngine.GameObject enemy = ((UnityEngine.GameObject)(crawlerPrefabs[0]));
 			UnityEngine.Transform tf = ((UnityEngine.Transform)(spawnPoints[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(spawnPoints))]));
 			UnityEngine.Object.Instantiate(enemy, tf.position, tf.rotation);
 			yield return new UnityEngine.WaitForSeconds(UnityEngine.Random.Range(1, 2));
@@ -313,11 +308,10 @@ public partial class WaveSpawnerTAD : UnityEngine.MonoBehaviour
 	
 	public virtual    IEnumerator OrbSpawnWaveEighteen()
 	{
-		// Loop length follows amountEnemiesCrawlers, here 19.
-		for (int i =  0; i < amountEnemiesCrawlers; i++) 
+		for (int i =  0; i < amountEnemiesOrbs; i++) 
 		{
-			UnityEngine.GameObject enemy = ((UnityEngine.GameObject)(enemyPrefabs[5]));
-			UnityEngine.Transform tf = ((UnityEngine.Transform)(spawnPoints[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(spawnPoints))]));
+			UnityEngine.GameObject enemy = ((UnityEngine.GameObject)(orbPrefabs[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(orbPrefabs))]));
+			UnityEngine.Transform tf = ((UnityEngine.Transform)(orbPoints[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(orbPoints))]));
 			UnityEngine.Object.Instantiate(enemy, tf.position, tf.rotation);
 			yield return new UnityEngine.WaitForSeconds(UnityEngine.Random.Range(1, 2));
 		}
@@ -379,7 +373,7 @@ public partial class WaveSpawnerTAD : UnityEngine.MonoBehaviour
 	{
 		for (int i =  0; i < amountEnemiesCrawlers; i++) 
 		{
-			UnityEngine.GameObject enemy = ((UnityEngine.GameObject)(enemyCrawlerPrefabs[0]));
+			UnityEngine.GameObject enemy = ((UnityEngine.GameObject)(crawlerPrefabs[0]));
 			UnityEngine.Transform tf = ((UnityEngine.Transform)(spawnPoints[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(spawnPoints))]));
 			UnityEngine.Object.Instantiate(enemy, tf.position, tf.rotation);
 			// Integer Range(0, 1) always returns 0, so WaitForSeconds(0) resumes on the next frame
@@ -390,11 +384,10 @@ public partial class WaveSpawnerTAD : UnityEngine.MonoBehaviour
 	
 	public virtual    IEnumerator OrbSpawnWaveNineteen()
 	{
-		// Loop length follows amountEnemiesCrawlers, here 21.
-		for (int i =  0; i < amountEnemiesCrawlers; i++) 
+		for (int i =  0; i < amountEnemiesOrbs; i++) 
 		{
-			UnityEngine.GameObject enemy = ((UnityEngine.GameObject)(enemyPrefabs[5]));
-			UnityEngine.Transform tf = ((UnityEngine.Transform)(spawnPoints[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(spawnPoints))]));
+			UnityEngine.GameObject enemy = ((UnityEngine.GameObject)(orbPrefabs[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(orbPrefabs))]));
+			UnityEngine.Transform tf = ((UnityEngine.Transform)(orbPoints[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(orbPoints))]));
 			UnityEngine.Object.Instantiate(enemy, tf.position, tf.rotation);
 			yield return new UnityEngine.WaitForSeconds(UnityEngine.Random.Range(1, 2));
 		}

@@ -5,6 +5,7 @@ using System.Collections;
 
 public partial class WaveSpawnerTAD : MonoBehaviour
 {
+#if false // The WaveSpawnerTAD.3.cs versions of these two spawners are built.
 	public IEnumerator EnemySpawnWaveEight(){
 		// amountEnemies is re-read on every pass, so a later wave that overwrites it changes how
 		// many enemies this loop still spawns.
@@ -30,6 +31,7 @@ public partial class WaveSpawnerTAD : MonoBehaviour
 			Instantiate(crawlerSelect, crawlerPoint.position, crawlerPoint.rotation);
 		}
 	}
+#endif
 	
 	public IEnumerator clickWaveNine(){
 		// Started by string name, so renaming the Countdown coroutine breaks this call silently at
@@ -83,6 +85,7 @@ public partial class WaveSpawnerTAD : MonoBehaviour
 		StartCoroutine(CrawlerSpawnWaveEight());
 	}
 	
+#if false // The WaveSpawnerTAD.3.cs versions of these two spawners are built.
 	public IEnumerator EnemySpawnWaveNine(){
 		for ( int i = 0; i < amountEnemies; i++)
 		{
@@ -106,6 +109,7 @@ public partial class WaveSpawnerTAD : MonoBehaviour
 			Instantiate(crawlerSelect, crawlerPoint.position, crawlerPoint.rotation);
 		}
 	}
+#endif
 	
 	public IEnumerator clickWaveTen(){
 		yield return StartCoroutine("Countdown");
@@ -224,6 +228,7 @@ public partial class WaveSpawnerTAD : MonoBehaviour
 		StartCoroutine(CrawlerSpawnWaveEleven());
 	}
 	
+#if false // The WaveSpawnerTAD.3.cs versions of these two spawners are built.
 	public IEnumerator EnemySpawnWaveEleven(){
 		for ( int i = 0; i < amountEnemies; i++)
 		{
@@ -246,6 +251,7 @@ public partial class WaveSpawnerTAD : MonoBehaviour
 			Instantiate(crawlerSelect, crawlerPoint.position, crawlerPoint.rotation);
 		}
 	}
+#endif
 	
 	public IEnumerator clickWaveTwelve(){
 		yield return StartCoroutine("Countdown");
@@ -290,6 +296,7 @@ public partial class WaveSpawnerTAD : MonoBehaviour
 		StartCoroutine(CrawlerSpawnWaveTwelve());
 	}
 	
+#if false // The WaveSpawnerTAD.3.cs versions of these two spawners are built.
 	public IEnumerator EnemySpawnWaveTwelve(){
 		for ( int i = 0; i < amountEnemies; i++)
 		{
@@ -311,6 +318,7 @@ public partial class WaveSpawnerTAD : MonoBehaviour
 			Instantiate(crawlerSelect, crawlerPoint.position, crawlerPoint.rotation);
 		}
 	}
+#endif
 	
 	public IEnumerator clickWaveThirteen(){
 		yield return StartCoroutine("Countdown");

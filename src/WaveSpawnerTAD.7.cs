@@ -10,6 +10,14 @@ public partial class WaveSpawnerTAD : MonoBehaviour
 	{
 		internal sealed partial class CrawlerSpawnLoopUnusedIterator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
+			internal int Index;
+
+			internal GameObject Prefab;
+
+			internal Transform SpawnPoint;
+
+			internal WaveSpawnerTAD Spawner;
+
 			/// <summary>
 			/// Every step of this iterator reads the spawner's live fields, so a changed amount is
 			/// picked up on the next loop check.

@@ -260,8 +260,7 @@ public partial class WaveSpawnerTAD : MonoBehaviour {
 		
 		
 		public void SetAliveZero(){
-			
-			
+			enemiesAlive = 0;
 		}
 		
 		
