@@ -135,6 +135,7 @@ public partial class WaveSpawnerMission2 : MonoBehaviour
 		StartCoroutine(CrawlerSpawnWaveThirteen());
 	}
 
+#if false // The WaveSpawnerMission2.4.cs versions of the wave-thirteen spawners are built.
 	IEnumerator EnemySpawnWaveThirteen()
 	{
 		// The bound is read again on every pass, so changing amountEnemies mid-wave changes how
@@ -165,6 +166,7 @@ public partial class WaveSpawnerMission2 : MonoBehaviour
 			yield return new WaitForSeconds(Random.Range(3, 4));
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Uses the same 25 second countdown, then starts the final wave, numbered 15 on screen and in

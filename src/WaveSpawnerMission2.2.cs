@@ -1,33 +1,10 @@
 using UnityEngine;
 using System.Collections;
 
-[System.Serializable]
-public class WaveSpawnerMission2 : MonoBehaviour {
+public partial class WaveSpawnerMission2 : MonoBehaviour {
 
 //Public Variables-------------------------------------------------------------
-public int amountEnemies;
-public int amountEnemiesCrawlers;
-public int enemiesAlive = (int)0;
-public bool wave1 = false;
-public bool wave2 = false;
-public bool wave3 = false;
-public bool wave4 = false;
-public bool wave5 = false;
-public bool wave6 = false;
-public bool wave7 = false;
-public bool wave8 = false;
-public bool wave9 = false;
-public bool wave10 = false;
-public bool wave11 = false;
-public bool wave12 = false;
-public bool wave13 = false;
-public bool wave14 = false;
-public bool wave15 = false;
 //Private Variables
-GameObject music;
-GameObject waveText;
-GameObject countDownText;
-GameObject beepSound;
 
 /// <summary>
 /// Types "NEW ENEMY TYPE" one character every 0.04 seconds with a click, blinks a cursor, then

@@ -324,6 +324,10 @@ public partial class WaveSpawnerMission2 : MonoBehaviour
 		}
 	}
 
+	// Wave ten spawns as waves nine and eleven do.
+	public virtual IEnumerator EnemySpawnWaveTen() { return EnemySpawnWaveNine(); }
+	public virtual IEnumerator CrawlerSpawnWaveTen() { return CrawlerSpawnWaveNine(); }
+
 	/// <summary>
 	/// Wave 10 adds a supply drop that runs alongside the countdown.
 	/// </summary>

@@ -11,6 +11,8 @@ public partial class WaveSpawnerMission2 : MonoBehaviour
 	{
 		internal sealed partial class PlaceholderGeneratorEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
+			internal WaveSpawnerMission2 Spawner;
+
 			public override bool MoveNext()
 			{
 				int state = _state;

@@ -55,6 +55,8 @@ public partial class WaveSpawnerMission2 : UnityEngine.MonoBehaviour
     private UnityEngine.GameObject waveText;
     private UnityEngine.GameObject countDownText;
     private UnityEngine.GameObject beepSound;
+    public UnityEngine.GameObject waveEnemyRoll;
+    public UnityEngine.GameObject waveEnemyCrawler;
 
     /// <summary>
     /// Default spawn delay range in seconds, from 3 to 5. These fields are private and not
@@ -435,5 +437,37 @@ public partial class WaveSpawnerMission2 : UnityEngine.MonoBehaviour
     public virtual IEnumerator WaveOne()
     {
         return new WaveSpawnerMission2.ScriptedSequenceGenerator(this).GetEnumerator();
+    }
+
+    /// <summary>
+    /// One enemy at a random spawn point for each of amountEnemies. The wave-twelve-to-fourteen
+    /// loops also reach it with "SpawnEnemy" sent upwards from the holders under the spawner.
+    /// </summary>
+    public virtual IEnumerator SpawnEnemy()
+    {
+        return new WaveSpawnerMission2.EnemySpawnRoutine(this).GetEnumerator();
+    }
+
+    public virtual IEnumerator SpawnCrawler()
+    {
+        return new WaveSpawnerMission2.CrawlerSpawnRoutine(this).GetEnumerator();
+    }
+
+    /// <summary>
+    /// The scripted first wave, which WaveStart plays.
+    /// </summary>
+    internal sealed class ScriptedSequenceGenerator
+    {
+        internal WaveSpawnerMission2 Spawner;
+
+        public ScriptedSequenceGenerator(WaveSpawnerMission2 spawner)
+        {
+            this.Spawner = spawner;
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return this.Spawner.WaveStart();
+        }
     }
 }
