@@ -578,29 +578,22 @@ if(Input.GetKeyDown(KeyCode.F8))
 				// wave 19 completed.
 				PlayerPrefs.SetInt("WaveCompleted", PlayerPrefs.GetInt("WaveCompleted") + 1);
 
+// Each set moves from 0 to 1 only on its difficulty. The 1 is left for the challenges pages,
+// which pay one UnlockPoint for it and then store 2.
 //Recruit
 			if(PlayerPrefs.GetInt("Medium") == 1 && PlayerPrefs.GetInt("RecruitSetCompleted") == 0)
 			{
 				PlayerPrefs.SetInt("RecruitSetCompleted", 1);
-			}	if (PlayerPrefs.GetInt("RecruitSetCompleted") == 1)
-			{
-				PlayerPrefs.SetInt("RecruitSetCompleted", 2);
 			}
 //Hero
 			if(PlayerPrefs.GetInt("Hard") == 1 && PlayerPrefs.GetInt("HeroSetCompleted") == 0)
 			{
 				PlayerPrefs.SetInt("HeroSetCompleted", 1);
-			}	if(PlayerPrefs.GetInt("HeroSetCompleted") == 1)
-			{
-				PlayerPrefs.SetInt("HeroSetCompleted", 2);
 			}
 //Elite
 			if(PlayerPrefs.GetInt("Expert") == 1 && PlayerPrefs.GetInt("EliteSetCompleted") == 0)
 			{
 				PlayerPrefs.SetInt("EliteSetCompleted", 1);
-			}	if(PlayerPrefs.GetInt("EliteSetCompleted") == 1)
-			{
-				PlayerPrefs.SetInt("EliteSetCompleted", 2);
 			}
 
 				// The alive count is reset before the mission-complete sequence starts. No further

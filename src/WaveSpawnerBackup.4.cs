@@ -499,7 +499,7 @@ public partial class WaveSpawnerBackup : MonoBehaviour
         GameObject.Find("Upgrade Station").animation.Play("UpgradeStation1Down");
         GameObject.Find("Upgrade Station Decoy").renderer.enabled = true;
         waveText.GetComponent<TextMesh>().text = "15";
-        wave1 = false; wave2 = false; wave3 = false; wave4 = false; wave5 = false; wave6 = false; wave7 = false; wave8 = false; wave9 = false; wave10 = false; wave11 = false; wave12 = false; wave13 = false; wave14 = false; wave15 = false; wave16 = false; wave17 = false; wave18 = false; wave19 = false; wave20 = false;
+        wave1 = false; wave2 = false; wave3 = false; wave4 = false; wave5 = false; wave6 = false; wave7 = false; wave8 = false; wave9 = false; wave10 = false; wave11 = false; wave12 = false; wave13 = false; wave14 = false; wave15 = true; wave16 = false; wave17 = false; wave18 = false; wave19 = false; wave20 = false;
         amountEnemies = 35;
         amountEnemiesCrawlers = 5;
         this.enemiesAlive = 40;

@@ -9,6 +9,7 @@ public partial class WaveSpawnerBackup : MonoBehaviour
     public int amountEnemies, amountEnemiesBoss, amountEnemiesCrawlers, amountEnemiesOrbs, enemiesAlive;
     int yieldTimeMin = 3, yieldTimeMax = 5;   
     public GameObject bossOneDropPod, bossOneDropPodDoor;   
+    public GameObject Crawler, Laser, LaserBlue, DropShip;
     public bool wave1, wave2, wave3, wave4, wave5, wave6, wave7, wave8, wave9, wave10,
         wave11, wave12, wave13, wave14, wave15, wave16, wave17, wave18, wave19, wave20,
         countingDown, startRound;
@@ -60,10 +61,96 @@ public partial class WaveSpawnerBackup : MonoBehaviour
     }
 
     /// <summary>
-    /// Empty; calling it changes no counters.
+    /// Shows the stored wave number on WaveText, as the wave routines show theirs.
+    /// </summary>
+    public IEnumerator CreateWaveText()
+    {
+        ((TextMesh)waveText.GetComponent(typeof(TextMesh))).text = "" + PlayerPrefs.GetInt("WaveNumber");
+        yield break;
+    }
+
+    /// <summary>
+    /// Resets the count after a cleared wave, before the next wave starts.
     /// </summary>
     public void SetAliveZero()
     {
+        enemiesAlive = 0;
     }
 
+    /// <summary>
+    /// This stages the final boss wave. It shows the banner, plays the drop pod, then spawns the
+    /// boss.
+    /// </summary>
+    IEnumerator CompleteWave19 () {
+        
+        StartCoroutine(Countdown());
+        
+        yield return new WaitForSeconds(25);
+        
+        roundRunning = true;
+        
+        GameObject.Find("UpgradeUn-Available").light.enabled = true;
+        GameObject.Find("UpgradeAvailable").light.enabled = true;
+        GameObject.Find("Upgrade Station").animation.Play("UpgradeStation1Down");
+        GameObject.Find ("Upgrade Station Decoy").renderer.enabled = true;
+        (GameObject.Find ("BonusText").GetComponent(typeof(TextMesh)) as TextMesh).text = "FINAL WAVE";
+        GameObject.Find ("BonusText").animation.Play();
+        (waveText.GetComponent(typeof(TextMesh)) as TextMesh).text = "20";
+        
+        wave1 = false;
+        wave2 = false;
+        wave3 = false;
+        wave4 = false;
+        wave5 = false;
+        wave6 = false;
+        wave7 = false;
+        wave8 = false;
+        wave9 = false;
+        wave10 = false;
+        wave11 = false;
+        wave12 = false;
+        wave13 = false;
+        wave14 = false;
+        wave15 = false;
+        wave16 = false;
+        wave17 = false;
+        wave18 = false;
+        wave19 = false;
+        wave20 = true;
+        amountEnemiesBoss = 1;
+        // Only the single boss counts toward the remaining enemies in the final wave.
+        enemiesAlive = 1;
+        
+        StartCoroutine(MusicRise());
+        
+        bossOneDropPod.animation.Play();
+        GameObject.Find("Drop pod.feets").animation.Play();
+        bossOneDropPodDoor.animation.Play();
+        
+        // The boss is held back until the pod animations have had 4.5 seconds to land before the
+        // dust starts.
+        yield return new WaitForSeconds(4.5f);
+        
+        GameObject.Find("PodDust3").particleEmitter.emit = true;
+        
+        for(int i = 0; i < amountEnemiesBoss; i++){
+            
+            // With equal bounds Random.Range returns that bound, so the boss always waits exactly
+            // 1 second.
+            yield return new WaitForSeconds(Random.Range(1, 1));
+            
+            GameObject bossPrefab = BossEnemyPrefabs[Random.Range(0, BossEnemyPrefabs.Length)];
+            Transform spawnPoint = bossSpawnPoint[Random.Range(0, bossSpawnPoint.Length)];
+            
+            Instantiate(bossPrefab, spawnPoint.position, spawnPoint.rotation);    
+        }
+        
+    }
+    
+    IEnumerator DestroyGameObject () {
+
+        yield return new WaitForSeconds(0);
+
+        
+    }
 }
