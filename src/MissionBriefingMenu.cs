@@ -415,7 +415,7 @@ public void DoMyWindow2(int windowID) {
 
 if (GUI.Button (new Rect(10,55,125,25), "BACK STORY")) {
 	GameObject.Find("Beep").audio.Play();
-	if (window2open == false){
+	if (window3open == false){
 		GameObject.Find("Introduction3").audio.Stop();
 		GameObject.Find("Introduction2").audio.Play();	
 		GameObject.Find("Introduction1").audio.Stop();

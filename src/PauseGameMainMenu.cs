@@ -44,6 +44,12 @@ public class PauseGameMainMenu : MonoBehaviour {
 		if(paused) {
 			paused = false;
 			InOptionsMenu = false;
+			InChallengeMenu = false;
+			InControlsMenu = false;
+			InGraphicsMenu = false;
+			InSoundMenu = false;
+			InGameplayMenu = false;
+			InStatisticsMenu = false;
 			EnableAll();
 			disabledAlready = false;
 			// if not paused

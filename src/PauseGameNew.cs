@@ -88,6 +88,7 @@ public class PauseGameNew : MonoBehaviour
                 InGameplayMenu = false;
                 InStatisticsMenu = false;
                 InChallengeMenu = false;
+                InControlsMenu = false;
                 EnableAll();
                 disabledAlready = false;
             }
@@ -361,9 +362,7 @@ public class PauseGameNew : MonoBehaviour
                 PlayerPrefs.SetInt("BossKill2", 2);
             }
         }
-        // This range starts at 1, so a count of 1 satisfies both this range and the one above. The
-        // "/5" text is written second and is what stays for that frame.
-        if (PlayerPrefs.GetInt("BossKill") > 0 && PlayerPrefs.GetInt("BossKill") < 5)
+        if (PlayerPrefs.GetInt("BossKill") > 1 && PlayerPrefs.GetInt("BossKill") < 5)
             ((TextMesh)(GameObject.Find("Challenge4Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("BossKill"), "/5");
         if (PlayerPrefs.GetInt("BossKill") == 5)
         {

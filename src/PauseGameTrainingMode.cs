@@ -151,6 +151,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 				InGameplayMenu = false;
 				InStatisticsMenu = false;
 				InChallengeMenu = false;
+				InControlsMenu = false;
 				EnableAll();
 				disabledAlready = false;
 			}

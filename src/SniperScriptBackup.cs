@@ -445,12 +445,12 @@ public class SniperScript : MonoBehaviour
 		if(!reloading)
 		{
 			VisorEquip otherScriptVisor= (VisorEquip)visorObject.GetComponent(typeof(VisorEquip));
-			otherScriptVisor.canUseMask = false;
 			// reloading blocks firing and aiming for the whole reload, which lasts 1.5 +
 			// reloadTime = 3.5 s with defaults.
 			reloading = true;
 			if(magazines > 0 && bulletsLeft < bulletsPerMag)
 			{
+				otherScriptVisor.canUseMask = false;
 				GameObject.Find("RifleObject").animation.Play("RifleReloadAnimation", PlayMode.StopAll);
 				GameObject.Find("RifleObject").animation.CrossFade("RifleReloadAnimation");
 				GameObject.Find("RifleGunArms").animation.Play("RifleArmReloadAnimation", PlayMode.StopAll);

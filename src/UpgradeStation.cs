@@ -760,6 +760,7 @@ public class UpgradeStation : MonoBehaviour
 						componentWeaponScriptNEW.damage = componentWeaponScriptNEW.damage + 5;
 						componentSniperScript.damage = componentSniperScript.damage + 2;
 						componentWeaponScriptNEW2.damage = componentWeaponScriptNEW2.damage + 3;
+						componentWeaponScriptNEW3.damage = componentWeaponScriptNEW3.damage + 2;
 						componentShotGunScriptNEW.damage = componentShotGunScriptNEW.damage + 1;
 						componentWeaponScriptNEW4.damage = componentWeaponScriptNEW4.damage + 5;
 						componentWeaponScriptNEW5.damage = componentWeaponScriptNEW5.damage + 2;
@@ -1803,8 +1804,8 @@ public class UpgradeStation : MonoBehaviour
 							weapon4Selected = false;
 							weapon5Selected = true;
 							weapon6Selected = false;
-							// This re-select path leaves weapon7Selected and weapon8Selected as
-							// they were.
+							weapon7Selected = false;
+							weapon8Selected = false;
 							GameObject[] weaponManagers = GameObject.FindGameObjectsWithTag("WeaponManager");
 							weaponManagers[0].SendMessage("WeaponToSelectFour", 1);
 							GameObject.Find("ChaChing").audio.Play();

@@ -127,19 +127,13 @@ public class VisorEquip : MonoBehaviour
             {
                 if ((canUseMask == maskReady))
                 {
-                    // Stores the current reload flags, then blocks reloading on every weapon so no
-                    // reload can overlap the mask animation.
+                    // Stores the current reload flags. Reloading is blocked on every weapon below,
+                    // once the mask toggles, so no reload can overlap the mask animation.
                     reloadAmount = weaponScript.canReload;
                     reloadAmount2 = sniperScript.canReload;
                     reloadAmount3 = shotGunScript.canReload;
                     reloadAmount4 = alienGunScript.canReload;
                     reloadAmount5 = waveRifleScript.canReload;
-                    weaponScript.canReload = false;
-                    sniperScript.canReload = false;
-                    shotGunScript.canReload = false;
-                    alienGunScript.canReload = false;
-                    waveRifleScript.canReload = false;
-                    alienGun2Script.canReload = false;
 
                     // Plays the arm animation that matches the selected weapon slot; slots with no
                     // match here play no arm animation.
@@ -156,6 +150,12 @@ public class VisorEquip : MonoBehaviour
                     // With slot 3 selected the visor is not toggled and no seal coroutine starts.
                     if ((weaponScript2.weaponToSelect != 3))
                     {
+                        weaponScript.canReload = false;
+                        sniperScript.canReload = false;
+                        shotGunScript.canReload = false;
+                        alienGunScript.canReload = false;
+                        waveRifleScript.canReload = false;
+                        alienGun2Script.canReload = false;
                         // Set before the coroutines start so a second Q press during the animation
                         // is ignored.
                         canUseMask = false;
@@ -180,12 +180,6 @@ public class VisorEquip : MonoBehaviour
                     reloadAmount3 = shotGunScript.canReload;
                     reloadAmount4 = alienGunScript.canReload;
                     reloadAmount5 = alienGunScript.canReload;
-                    weaponScript.canReload = false;
-                    sniperScript.canReload = false;
-                    shotGunScript.canReload = false;
-                    alienGunScript.canReload = false;
-                    waveRifleScript.canReload = false;
-                    alienGun2Script.canReload = false;
                     if ((weaponScript2.weaponToSelect == 2))
                         GameObject.Find("pasted__pasted__joint21").animation.Play("AssaultRifleArmReload");
                     if ((weaponScript2.weaponToSelect == 1))
@@ -201,6 +195,12 @@ public class VisorEquip : MonoBehaviour
                     // only for other slots.
                     if ((weaponScript2.weaponToSelect != 3))
                     {
+                        weaponScript.canReload = false;
+                        sniperScript.canReload = false;
+                        shotGunScript.canReload = false;
+                        alienGunScript.canReload = false;
+                        waveRifleScript.canReload = false;
+                        alienGun2Script.canReload = false;
                         canUseMask = false;
                         weaponScript.canReload = false;
                         visor.animation.Play("VisorOff");
@@ -292,6 +292,8 @@ public class VisorEquip : MonoBehaviour
         yield return new WaitForSeconds(0.2f);
         muffledSound.audio.volume = 0;
         muffledReloadSoundGun1.audio.volume = 0;
+        muffledSoundGun1.audio.volume = 0;
+        muffledSoundGun2.audio.volume = 0;
         muffledSoundGun3.audio.volume = 0;
         muffledSoundGun4.audio.volume = 0;
         muffledSoundGun5.audio.volume = 0;
@@ -532,6 +534,7 @@ public class VisorEquip : MonoBehaviour
         ShotGunScriptNEW shotGunScript = (ShotGunScriptNEW)visorObject3.GetComponent("ShotGunScriptNEW");
         WeaponScriptNEW alienGunScript = (WeaponScriptNEW)visorObject4.GetComponent("WeaponScriptNEW");
         WaveRifleScript waveRifleScript = (WaveRifleScript)visorObject5.GetComponent("WaveRifleScript");
+        WeaponScriptNEW alienGun2Script = (WeaponScriptNEW)visorObject6.GetComponent("WeaponScriptNEW");
 
         // Sets every weapon's reload flag to true, not back to the stored values.
         weaponScript.canReload = true;
@@ -539,6 +542,7 @@ public class VisorEquip : MonoBehaviour
         shotGunScript.canReload = true;
         alienGunScript.canReload = true;
         waveRifleScript.canReload = true;
+        alienGun2Script.canReload = true;
     }
 
     /// <summary>
@@ -559,12 +563,14 @@ public class VisorEquip : MonoBehaviour
         ShotGunScriptNEW shotGunScript = (ShotGunScriptNEW)visorObject3.GetComponent("ShotGunScriptNEW");
         WeaponScriptNEW alienGunScript = (WeaponScriptNEW)visorObject4.GetComponent("WeaponScriptNEW");
         WaveRifleScript waveRifleScript = (WaveRifleScript)visorObject5.GetComponent("WaveRifleScript");
+        WeaponScriptNEW alienGun2Script = (WeaponScriptNEW)visorObject6.GetComponent("WeaponScriptNEW");
 
         weaponScript.canReload = true;
         sniperScript.canReload = true;
         shotGunScript.canReload = true;
         alienGunScript.canReload = true;
         waveRifleScript.canReload = true;
+        alienGun2Script.canReload = true;
     }
 
     public virtual void Main()

@@ -83,4 +83,28 @@ public class HubPauseTests : World
 		Assert.True(Shows("57/500"));
 		Assert.True(Shows("CREDITS: 1"));
 	}
+
+	[Fact]
+	public void EscapeFromAnyPageLeavesTheMenuReadyToPauseAgain()
+	{
+		Rig();
+		Host.Press("escape");
+		Host.Frame();
+		Click("Challenges");
+		Host.Press("escape");
+		Host.Frame();
+		Host.Press("escape");
+		Host.Frame();
+		Assert.Equal(0, Time.timeScale);
+		Assert.True(Shows("Resume"));
+
+		Click("Options");
+		Click("SOUND");
+		Host.Press("escape");
+		Host.Frame();
+		Host.Press("escape");
+		Host.Frame();
+		Assert.True(Shows("Resume"));
+		Assert.False(Shows("MASTER VOLUME"));
+	}
 }

@@ -120,4 +120,26 @@ public class MissionMenuTests : Mission
 		Assert.True(Find<Animation>("TalkingRobotBody").IsPlaying("RobotIdle"));
 		Assert.False(Find<Camera>("TalkingCamera").enabled);
 	}
+
+	[Fact]
+	public void BackstoryOpensTheBackStoryPage()
+	{
+		Pod(typeof(MissionMenu));
+		Click("Backstory");
+		Host.Frame();
+		Assert.True(Shows("BACK STORY"));
+		Assert.False(Shows("MISSION 2: Sky Captain"));
+	}
+
+	[Fact]
+	public void BackStoryOnItsOwnPageDoesNotRestartTheNarration()
+	{
+		Pod(typeof(MissionBriefingMenu));
+		Click("BACK STORY");
+		var narration = Find<AudioSource>("Introduction2");
+		Assert.True(narration.isPlaying);
+		narration.Stop();
+		Click("BACK STORY");
+		Assert.False(narration.isPlaying);
+	}
 }

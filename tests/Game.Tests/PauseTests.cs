@@ -158,4 +158,26 @@ public class PauseTests : Mission
 		Click("Yes");
 		Assert.Equal("Survival Menu Walk New", Application.loadedLevelName);
 	}
+
+	[Theory]
+	[InlineData(typeof(PauseGameNew))]
+	[InlineData(typeof(PauseGameTrainingMode))]
+	public void EscapeFromTheControlsPageReopensOnTheTopPage(Type pause)
+	{
+		Menu(pause);
+		Escape();
+		Click("Options");
+		Click("Controls");
+		Escape();
+		Escape();
+		Assert.True(Shows("Resume"));
+	}
+
+	[Fact]
+	public void OneBossKillShowsTheFirstTier()
+	{
+		PlayerPrefs.SetInt("BossKill", 1);
+		Menu(typeof(PauseGameNew));
+		Assert.Equal("1/2", Text(GameObject.Find("Challenge4Text")));
+	}
 }

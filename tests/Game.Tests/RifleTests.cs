@@ -217,4 +217,20 @@ public class RifleTests : Mission
 		Host.Frame();
 		Assert.False(g);
 	}
+
+	[Fact]
+	public void AReloadThatCannotRunLeavesTheVisorFree()
+	{
+		Armoury();
+		Draw();
+		Host.Press("Reload");
+		Host.Frame();
+		Assert.True(rifle.visorObject.GetComponent<VisorEquip>().canUseMask);
+		rifle.magazines = 0;
+		Fire();
+		Host.Press("Reload");
+		Host.Run(4);
+		Assert.True(rifle.visorObject.GetComponent<VisorEquip>().canUseMask);
+		Assert.Equal("49", Text(GameObject.Find("BulletsText")));
+	}
 }

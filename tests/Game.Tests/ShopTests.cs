@@ -128,6 +128,7 @@ public class ShopTests : Mission
 		Assert.Equal(100000 - 5125 - 1600 - 1150, PlayerPrefs.GetInt("TotalCash"));
 		Assert.Equal(45, pistol.damage);
 		Assert.Equal(27 + 50, rifle.damage);
+		Assert.Equal(18, Find<WeaponScriptNEW>("gatlingObject").damage);
 		Assert.Equal(8 + 2.5f, legs.walkSpeed);
 		Assert.Equal(200, health.maxHitPoints);
 		Assert.Equal(200, health.hitPoints);
@@ -252,5 +253,27 @@ public class ShopTests : Mission
 		Host.Part(shop.collider, body);
 		Host.Frame();
 		Assert.True(Find<PauseGameTrainingMode>("Main Camera").canPause && manager.enabled);
+	}
+
+	[Fact]
+	public void ReselectingThePulserLetsTheCraftedWeaponBeEquippedAgain()
+	{
+		PlayerPrefs.SetInt("Energy", 2);
+		PlayerPrefs.SetInt("AlienMaterial", 35);
+		Shop(typeof(UpgradeStation), typeof(PauseGameNew), cash: 300, credits: 5);
+		Card(715);
+		Assert.Equal(4, manager.weaponToSelect);
+		Tab("Craft a weapon");
+		Tab("THE PEACE MAKER");
+		Tab("CRAFT");
+		Tab("EQUIP");
+		Assert.Equal(7, manager.weaponToSelect);
+		Tab("Weapons");
+		Card(715);
+		Assert.Equal(4, manager.weaponToSelect);
+		Tab("Craft a weapon");
+		Tab("THE PEACE MAKER");
+		Tab("EQUIP");
+		Assert.Equal(7, manager.weaponToSelect);
 	}
 }

@@ -57,4 +57,37 @@ public class VisorTests : Mission
 		Assert.True(visor.sealClose.audio.isPlaying && visor.canUseMask);
 		Assert.Equal(0, visor.sharpSound.audio.volume);
 	}
+
+	static bool[] Reloads(VisorEquip v)
+	{
+		return new[] { v.visorObject1.GetComponent<WeaponScriptNEW>().canReload, v.visorObject2.GetComponent<SniperScript>().canReload, v.visorObject3.GetComponent<ShotGunScriptNEW>().canReload,
+			v.visorObject4.GetComponent<WeaponScriptNEW>().canReload, v.visorObject5.GetComponent<WaveRifleScript>().canReload, v.visorObject6.GetComponent<WeaponScriptNEW>().canReload };
+	}
+
+	[Fact]
+	public void AfterTheSealEveryWeaponReloadsAndNoMuffledSoundIsLeft()
+	{
+		Mask(2);
+		Host.Press("q");
+		Host.Frame();
+		Assert.All(Reloads(visor), r => Assert.False(r));
+		Host.Run(2.5f);
+		Assert.All(Reloads(visor), r => Assert.True(r));
+		Assert.Equal(0, visor.muffledSoundGun1.audio.volume);
+		Assert.Equal(0, visor.muffledSoundGun2.audio.volume);
+		Host.Press("q");
+		Host.Run(2.5f);
+		Assert.All(Reloads(visor), r => Assert.True(r));
+	}
+
+	[Fact]
+	public void WithTheGatlingHeldQChangesNothing()
+	{
+		Mask(3);
+		Host.Press("q");
+		Host.Run(3);
+		Assert.All(Reloads(visor), r => Assert.True(r));
+		Assert.True(visor.canUseMask);
+		Assert.False(Find<Animation>("VisorObject").isPlaying);
+	}
 }
