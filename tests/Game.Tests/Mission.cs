@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 
 /// <summary>A mission scene: every object a wave spawner looks up, and its prefabs and spawn points.</summary>
@@ -53,6 +54,19 @@ public abstract class Mission : World
 	protected static int Count(string name)
 	{
 		return GameObject.FindGameObjectsWithTag("Enemy").Concat(GameObject.FindGameObjectsWithTag("Enemyorb")).Count(g => g.name == name);
+	}
+
+	/// <summary>
+	/// Only this wave's flag is up and the spawner's count is down, as the wave's kills would leave
+	/// them; the running wave routines stop.
+	/// </summary>
+	protected static void Cleared(MonoBehaviour spawner, int wave)
+	{
+		spawner.StopAllCoroutines();
+		foreach (var f in spawner.GetType().GetFields().Where(f => f.FieldType == typeof(bool) && Regex.IsMatch(f.Name, "^wave[0-9]+$")))
+			f.SetValue(spawner, f.Name == "wave" + wave);
+		spawner.GetType().GetField("enemiesAlive").SetValue(spawner, 0);
+		Host.Frame();
 	}
 
 	protected static void Skip()

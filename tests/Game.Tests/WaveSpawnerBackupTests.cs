@@ -26,15 +26,6 @@ public class WaveSpawnerBackupTests : Mission
 
 	static string Text(string name) { return GameObject.Find(name).GetComponent<TextMesh>().text; }
 
-	/// <summary>The given wave's flag is up and its count is down, as its kills would leave it.</summary>
-	void Cleared(int wave)
-	{
-		spawner.StopAllCoroutines();
-		typeof(WaveSpawnerBackup).GetField("wave" + wave).SetValue(spawner, true);
-		spawner.enemiesAlive = 0;
-		Host.Frame();
-	}
-
 	[Fact]
 	public void TheDropLandsAndWaveOneSpawnsItsTwoGhouls()
 	{
@@ -57,7 +48,7 @@ public class WaveSpawnerBackupTests : Mission
 	{
 		Landing();
 		Host.Run(6.1f);
-		Cleared(1);
+		Cleared(spawner, 1);
 		Assert.False(spawner.wave1);
 		Assert.Equal(2, PlayerPrefs.GetInt("WaveNumber"));
 		Assert.Equal(1, PlayerPrefs.GetInt("WaveCompleted"));
@@ -72,7 +63,7 @@ public class WaveSpawnerBackupTests : Mission
 	{
 		Landing();
 		Host.Run(6.1f);
-		Cleared(14);
+		Cleared(spawner, 14);
 		Host.Run(26);
 		Assert.True(spawner.wave15);
 		Assert.Equal("15", Text("WaveText"));
@@ -90,7 +81,7 @@ public class WaveSpawnerBackupTests : Mission
 		PlayerPrefs.SetInt("Medium", 1);
 		Landing();
 		Host.Run(6.1f);
-		Cleared(20);
+		Cleared(spawner, 20);
 		Assert.Equal(1, PlayerPrefs.GetInt("RecruitSetCompleted"));
 		Host.Run(40);
 		Assert.Equal("Credits", Application.loadedLevelName);

@@ -76,10 +76,7 @@ public class WaveSpawnerMission2Tests : Mission
 	{
 		Landing();
 		Host.Run(6.1f);
-		spawner.StopAllCoroutines();
-		spawner.wave14 = true;
-		spawner.enemiesAlive = 0;
-		Host.Frame();
+		Cleared(spawner, 14);
 		var straggler = Tagged("Straggler", "Enemy", typeof(EnemyAICircle));
 		bool typed = false;
 		for (int i = 0; i < 6000 && Application.loadedLevelName == ""; i++)

@@ -84,11 +84,7 @@ public class WaveSpawnerTADTests : Mission
 	{
 		Landing();
 		Understood();
-		spawner.StopAllCoroutines();
-		spawner.wave1 = false;
-		spawner.wave15 = true;
-		spawner.enemiesAlive = 0;
-		Host.Frame();
+		Cleared(spawner, 15);
 		Host.Press("enter");
 		Host.Run(1.1f);
 		Assert.True(spawner.wave16);
@@ -104,11 +100,7 @@ public class WaveSpawnerTADTests : Mission
 		PlayerPrefs.SetInt("Medium", 1);
 		Landing();
 		Understood();
-		spawner.StopAllCoroutines();
-		spawner.wave1 = false;
-		spawner.wave20 = true;
-		spawner.enemiesAlive = 0;
-		Host.Frame();
+		Cleared(spawner, 20);
 		Assert.Equal(1, PlayerPrefs.GetInt("RecruitSetCompleted"));
 		Host.Run(30);
 		Assert.Equal("Credits", Application.loadedLevelName);

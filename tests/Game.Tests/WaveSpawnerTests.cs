@@ -123,9 +123,7 @@ public class WaveSpawnerTests : Mission
 	{
 		Landing();
 		Host.Run(6.5f);
-		spawner.StopAllCoroutines();
-		spawner.wave9 = true;
-		Host.Frame();
+		Cleared(spawner, 9);
 		Skip();
 		Assert.Equal("10", Text("WaveText"));
 		Assert.True(spawner.wave10);
@@ -143,8 +141,7 @@ public class WaveSpawnerTests : Mission
 		PlayerPrefs.SetInt("Medium", 1);
 		Landing();
 		Host.Run(6.5f);
-		spawner.wave5 = true;
-		Host.Frame();
+		Cleared(spawner, 5);
 		Assert.Equal(1, PlayerPrefs.GetInt("RecruitSetCompleted"));
 		Assert.Equal("Difficulty Completed: Recruit", Text("WaveFinaleCombat"));
 		Host.Run(3.6f);
