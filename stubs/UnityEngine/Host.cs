@@ -82,7 +82,7 @@ namespace UnityEngine
 			return g;
 		}
 
-		/// <summary>The two colliders touch from now on: enter now, stay every frame.</summary>
+		/// <summary>The two colliders touch from now on: enter now, stay every frame. As in Unity, disabled scripts hear it too.</summary>
 		public static void Touch(Collider a, Collider b)
 		{
 			Physics.contacts.Add(new KeyValuePair<Collider, Collider>(a, b));
@@ -104,7 +104,7 @@ namespace UnityEngine
 				if (!self) continue;
 				object arg = trigger ? (object)other : new Collision { collider = other };
 				foreach (var m in self.gameObject.components.OfType<MonoBehaviour>().ToArray())
-					if (m.enabled) m.Call((trigger ? "OnTrigger" : "OnCollision") + phase, arg);
+					m.Call((trigger ? "OnTrigger" : "OnCollision") + phase, arg);
 			}
 		}
 
