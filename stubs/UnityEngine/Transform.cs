@@ -118,8 +118,6 @@ namespace UnityEngine
 			return AngleAxis(euler.y, Vector3.up) * AngleAxis(euler.x, Vector3.right) * AngleAxis(euler.z, Vector3.forward);
 		}
 
-		public static Quaternion Euler(float x, float y, float z) { return Euler(new Vector3(x, y, z)); }
-
 		public static Quaternion FromToRotation(Vector3 from, Vector3 to)
 		{
 			var f = from.normalized;

@@ -142,7 +142,7 @@ public class RifleTests : Mission
 		Armoury();
 		var enemy = Enemy(kind, 10, body);
 		Host.Frame();
-		enemy.SendMessage(kind == typeof(OrbDamage) ? "KillOrb" : "Kill", 1);
+		enemy.gameObject.SendMessage(kind == typeof(OrbDamage) ? "KillOrb" : "Kill", 1);
 		Host.Frame();
 		Assert.False(enemy);
 		Assert.Equal(1, PlayerPrefs.GetInt(key));
