@@ -129,9 +129,9 @@ public partial class WaveSpawner : MonoBehaviour {
             // Misc
             GameObject.Find("SkipCountdownText").renderer.enabled = true;
             roundRunning = false;
-            // The dialogue varies by wave. Waves 5, 10 and 15 start WaveCompleteDialogue. Waves 1,
+            // The dialogue varies by wave. Waves 5, 10 and 15 start WaveCompleteDialogueRoutine. Waves 1,
             // 3, 7, 9, 12, 13 and 16 to 19 start RandomDialogue. The other waves start none.
-            StartCoroutine(WaveCompleteDialogue());
+            StartCoroutine(WaveCompleteDialogueRoutine());
             // Player Stuff
             GameObject.Find("UpgradeStationMarker").guiTexture.enabled = true;
             GameObject.Find ("Upgrade Beam Particles 2").particleEmitter.emit = true;
@@ -243,7 +243,7 @@ public partial class WaveSpawner : MonoBehaviour {
             // Misc
             GameObject.Find("SkipCountdownText").renderer.enabled = true;
             roundRunning = false;
-            StartCoroutine(WaveCompleteDialogue());
+            StartCoroutine(WaveCompleteDialogueRoutine());
             // Player Stuff
             GameObject.Find("UpgradeStationMarker").guiTexture.enabled = true;
             GameObject.Find ("Upgrade Beam Particles 2").particleEmitter.emit = true;
@@ -354,7 +354,7 @@ public partial class WaveSpawner : MonoBehaviour {
             // Misc
             GameObject.Find("SkipCountdownText").renderer.enabled = true;
             roundRunning = false;
-            StartCoroutine(WaveCompleteDialogue());
+            StartCoroutine(WaveCompleteDialogueRoutine());
             // Player Stuff
             GameObject.Find("UpgradeStationMarker").guiTexture.enabled = true;
             GameObject.Find ("Upgrade Beam Particles 2").particleEmitter.emit = true;
@@ -454,7 +454,7 @@ public partial class WaveSpawner : MonoBehaviour {
             PlayerPrefs.SetInt ("WaveNumber", 20);
             PlayerPrefs.SetInt ("WaveCompleted", PlayerPrefs.GetInt ("WaveCompleted")+1);
             SetAliveZero();
-            StartCoroutine(WaveTwenty());
+            StartCoroutine(BossRoundGenerator());
             GameObject.Find ("WaveMedal").animation.Play ();
             StartCoroutine(MusicFade());
         }
@@ -509,7 +509,7 @@ public partial class WaveSpawner : MonoBehaviour {
             StartCoroutine(MusicFade());
             // The mission-complete text coroutine and the music fade both start in the same frame
             // as the finale animation.
-            StartCoroutine(MissionCompleteText());
+            StartCoroutine(MissionCompleteRoutine());
 
         }
         #endregion

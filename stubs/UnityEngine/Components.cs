@@ -15,11 +15,15 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float volume = 1, pitch = 1, spread, panLevel = 1, minDistance = 1;
-		public bool isPlaying;
 		internal AudioClip lastOneShot;
+		bool playing;
+		double playedAt;
 
-		public void Play() { isPlaying = true; }
-		public void Stop() { isPlaying = false; }
+		/// <summary>From Play until Stop, or until a clip with a length has played that long in game time.</summary>
+		public bool isPlaying { get { return playing && (clip == null || clip.length <= 0 || Time.now < playedAt + clip.length); } }
+
+		public void Play() { playing = true; playedAt = Time.now; }
+		public void Stop() { playing = false; }
 		public void PlayOneShot(AudioClip oneShot) { lastOneShot = oneShot; }
 
 		public static void PlayClipAtPoint(AudioClip oneShot, Vector3 position)

@@ -13,8 +13,9 @@ public class WaveSpawnerTests : Mission
 		PlayerPrefs.SetInt("ShowControlsScreen", showControls);
 		Scene(Names);
 		looks = Rig();
-		var g = Make("Spawner");
+		var g = Make("Spawner", typeof(AudioSource));
 		spawner = g.AddComponent<WaveSpawner>();
+		spawner.waveDialogue = spawner.recruitDialogue = new[] { new AudioClip { length = 4 } };
 		spawner.spawnPoints = Points("Ghoul Point", -5, 5);
 		spawner.enemyPrefabs = new[] { Enemy("Ghoul", "Enemy") };
 		spawner.crawlerPoints = Points("Crawler Point", 0);
@@ -136,17 +137,34 @@ public class WaveSpawnerTests : Mission
 	}
 
 	[Fact]
-	public void TheFinaleLeavesTheRecruitSetForTheChallengesAndLoadsTheCredits()
+	public void WaveFiveGoesOnAndTheBossWaveEndsWithTheFinaleAndTheCredits()
 	{
 		PlayerPrefs.SetInt("Medium", 1);
 		Landing();
 		Host.Run(6.5f);
 		Cleared(spawner, 5);
+		Host.Run(5);
+		Assert.Same(spawner.waveDialogue[0], spawner.audio.clip);
+		Assert.Equal("NEXT WAVE IN", Text("CountDownText2"));
+		Assert.Equal("", Application.loadedLevelName);
+		Skip();
+		Assert.True(spawner.wave6);
+
+		Cleared(spawner, 19);
+		Skip();
+		Assert.Equal("20", Text("WaveText"));
+		Assert.Equal("FINAL WAVE", Text("BonusText"));
+		Assert.Equal(1, spawner.enemiesAlive);
+		Host.Run(5);
+		Assert.Equal(1, Count("Boss(Clone)"));
+		var body = Host.Prefab(new GameObject("Body"));
+		body.AddComponent<EnemyDownBoss>();
+		Object.Instantiate(body);
+		Host.Frame();
 		Assert.Equal(1, PlayerPrefs.GetInt("RecruitSetCompleted"));
 		Assert.Equal("Difficulty Completed: Recruit", Text("WaveFinaleCombat"));
-		Host.Run(3.6f);
+		Host.Run(19);
 		Assert.Equal("Credits", Application.loadedLevelName);
 		Assert.Equal(1, PlayerPrefs.GetInt("Mission1Completed"));
-		Assert.Equal(1, PlayerPrefs.GetInt("MissionCompleteDialogue"));
 	}
 }
