@@ -236,7 +236,7 @@ public class MissionMenu : MonoBehaviour
 				GameObject.Find("Introduction2").audio.Play();
 				GameObject.Find("Introduction1").audio.Stop();
 			}
-			LoadWindow3();
+			LoadWindow2();
 		}
 		
 		if (GUI.Button(new Rect(10, 85, 125, 25), "CLASSIFIED")) GameObject.Find("Error").audio.Play();

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -122,13 +123,23 @@ public class MissionMenuTests : Mission
 	}
 
 	[Fact]
-	public void BackstoryOpensTheBackStoryPage()
+	public void BackstoryOpensTheMissionTwoPageWhoseSlotOpensOnceTheFirstMissionIsDone()
 	{
 		Pod(typeof(MissionMenu));
 		Click("Backstory");
 		Host.Frame();
-		Assert.True(Shows("BACK STORY"));
-		Assert.False(Shows("MISSION 2: Sky Captain"));
+		Assert.True(Shows("MISSION 2: Sky Captain") && Find<AudioSource>("Introduction2").isPlaying);
+		Assert.Equal(2, Host.Gui.Count(c => c.text == "CLASSIFIED"));
+		Assert.False(Shows("Mission 2"));
+		Click("CLASSIFIED");
+		Assert.True(Find<AudioSource>("Error").isPlaying);
+		PlayerPrefs.SetInt("Mission1Completed", 1);
+		Host.Frame();
+		Assert.True(Shows("Mission 2"));
+		Assert.Equal(1, Host.Gui.Count(c => c.text == "CLASSIFIED"));
+		Click("Mission 1");
+		Host.Frame();
+		Assert.True(Shows("MISSION BRIEFING"));
 	}
 
 	[Fact]
