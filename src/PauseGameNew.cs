@@ -875,6 +875,7 @@ public class PauseGameNew : MonoBehaviour
                     // Stores the current scene name before loading the menu scene, so that scene
                     // can be told which level was left.
                     PlayerPrefs.SetString("SceneToLoad", ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition("", Application.loadedLevelName));
+                    EnableAll();
                     Application.LoadLevel("Survival Menu Walk New");
                 }
                 // The layout area is opened and closed empty. This keeps GUILayout begin/end calls

@@ -995,9 +995,8 @@ public class PauseGameTrainingMode : MonoBehaviour
 					// The current scene name is saved under SceneToLoad before the hub scene
 					// loads, so code there can find out which scene was left.
 					paused = false;
-					// timeScale is not reset here, so the hub scene starts with whatever timeScale
-					// is current, 0 while paused.
 					PlayerPrefs.SetString("SceneToLoad", Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, Application.loadedLevelName));
+					EnableAll();
 					Application.LoadLevel("Survival Menu Walk New");
 				}
 				GUILayout.BeginArea(new Rect(Screen.width / 2 - 300, Screen.height / 2 - 150, 600f, 500f));

@@ -77,6 +77,7 @@ public class PauseTests : Mission
 		Click("Abort Mission");
 		Click("Yes");
 		Assert.Equal("Survival Menu Walk New", Application.loadedLevelName);
+		Assert.True(Time.timeScale == 1 && !AudioListener.pause);
 	}
 
 	[Fact]
@@ -157,6 +158,7 @@ public class PauseTests : Mission
 		Click("RETURN TO HUB");
 		Click("Yes");
 		Assert.Equal("Survival Menu Walk New", Application.loadedLevelName);
+		Assert.True(Time.timeScale == 1 && !AudioListener.pause);
 	}
 
 	[Theory]
