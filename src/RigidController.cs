@@ -11,6 +11,18 @@ public class RigidController : MonoBehaviour
 	public bool grounded = false;
 	int contacts;
 
+	/// <summary>
+	/// Moves the body in its own directions at runSpeed while "Run" is held, else at walkSpeed,
+	/// keeping the vertical velocity.
+	/// </summary>
+	void FixedUpdate ()
+	{
+		float speed = Input.GetButton("Run") ? runSpeed : walkSpeed;
+		Vector3 velocity = transform.TransformDirection(new Vector3(Input.GetAxis("Horizontal"), 0, Input.GetAxis("Vertical"))) * speed;
+		velocity.y = rigidbody.velocity.y;
+		rigidbody.velocity = velocity;
+	}
+
 	public void OnCollisionEnter (Collision collision)
 	{
 		contacts++;

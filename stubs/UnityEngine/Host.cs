@@ -36,6 +36,7 @@ namespace UnityEngine
 			Resources.registered.Clear();
 			Input.held.Clear();
 			Input.down.Clear();
+			Input.axes.Clear();
 			GUI.calls.Clear();
 			GUI.clicks.Clear();
 			GUI.clickPoint = null;
@@ -65,6 +66,9 @@ namespace UnityEngine
 			if (held && Input.held.Add(name)) Input.down.Add(name);
 			if (!held) Input.held.Remove(name);
 		}
+
+		/// <summary>The axis ("Mouse X", "Vertical", …) stands at this value from the next frame until set again.</summary>
+		public static void Axis(string name, float value) { Input.axes[name] = value; }
 
 		/// <summary>The button with this text is clicked in the next frame, if it is drawn then.</summary>
 		public static void Click(string text) { GUI.clicks.Add(text); }

@@ -19,10 +19,11 @@ namespace UnityEngine
 
 	public enum KeyCode { Backspace, Escape, F8, KeypadEnter }
 
-	/// <summary>Keys and buttons are read by name; the host says which are down for each frame.</summary>
+	/// <summary>Keys, buttons and axes are read by name; the host says which are down for each frame and where the axes stand.</summary>
 	public static class Input
 	{
 		internal static readonly HashSet<string> held = new HashSet<string>(), down = new HashSet<string>();
+		internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
 
 		internal static string Name(KeyCode key) { return key == KeyCode.KeypadEnter ? "enter" : key.ToString().ToLowerInvariant(); }
 
@@ -30,6 +31,7 @@ namespace UnityEngine
 		public static bool GetKeyDown(KeyCode key) { return down.Contains(Name(key)); }
 		public static bool GetButton(string buttonName) { return held.Contains(buttonName); }
 		public static bool GetButtonDown(string buttonName) { return down.Contains(buttonName); }
+		public static float GetAxis(string axisName) { return axes.TryGetValue(axisName, out var value) ? value : 0; }
 	}
 
 	public static class Screen

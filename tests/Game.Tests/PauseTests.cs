@@ -37,10 +37,23 @@ public class PauseTests : Mission
 		Host.Frame();
 	}
 
+	/// <summary>Moves the mouse for one frame: whether each of the three looks turned.</summary>
+	bool[] Turned()
+	{
+		var before = looks.Select(l => l.transform.rotation).ToArray();
+		Host.Axis("Mouse X", 1);
+		Host.Axis("Mouse Y", 1);
+		Host.Frame();
+		Host.Axis("Mouse X", 0);
+		Host.Axis("Mouse Y", 0);
+		return looks.Select((l, i) => !l.transform.rotation.Equals(before[i])).ToArray();
+	}
+
 	[Fact]
 	public void EscapePausesTheMissionOutsideTheStartScreenAndResumes()
 	{
 		Menu(typeof(PauseGameNew));
+		Assert.All(Turned(), Assert.True);
 		spawner.inStartScreen = true;
 		Escape();
 		Assert.Equal(1, Time.timeScale);
@@ -49,6 +62,7 @@ public class PauseTests : Mission
 		Escape();
 		Assert.Equal(0, Time.timeScale);
 		Assert.All(looks, l => Assert.False(l.enabled));
+		Assert.All(Turned(), Assert.False);
 		Assert.True(AudioListener.pause && Shows("Resume"));
 		Escape();
 		Assert.Equal(1, Time.timeScale);
@@ -58,6 +72,7 @@ public class PauseTests : Mission
 		Host.Frame();
 		Assert.Equal(1, Time.timeScale);
 		Assert.False(Shows("Resume"));
+		Assert.All(Turned(), Assert.True);
 	}
 
 	[Fact]

@@ -59,7 +59,7 @@ public class PlayerTests : Mission
 		var steps = body.GetComponent<FootStepsRigidbody>();
 		steps.wood = wood;
 		steps.metal = metal;
-		body.rigidbody.velocity = new Vector3(0, 0, 8);
+		Host.Axis("Vertical", 1);
 		var floor = Tagged("Floor", "Wood", typeof(Collider));
 		Host.Frame();
 		Assert.Null(body.audio.clip);
@@ -73,7 +73,7 @@ public class PlayerTests : Mission
 		Host.Part(body.collider, floor.collider);
 		Assert.False(body.GetComponent<RigidController>().grounded);
 		var deck = Tagged("Deck", "Metal", typeof(Collider));
-		body.rigidbody.velocity = new Vector3(0, 0, 11);
+		Host.Hold("Run", true);
 		Host.Run(0.5f);
 		Host.Touch(body.collider, deck.collider);
 		Host.Frame();

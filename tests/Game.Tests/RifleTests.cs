@@ -100,11 +100,13 @@ public class RifleTests : Mission
 	}
 
 	[Fact]
-	public void ReloadingTakesAMagazineAndRefillsTheRifle()
+	public void TheRifleInTheSelectedSlotIsDrawnAtTheStartAndReloadsFromAMagazine()
 	{
 		Armoury();
+		Find<WeaponManager1>("WeaponManager").weaponToSelect = 1;
 		Enemy(typeof(ZombieDamageOne), 10, typeof(EnemyDown)).hitPoints = 1000;
-		Draw();
+		Host.Run(1.2f);
+		Assert.True(rifle.selected);
 		Fire();
 		Host.Press("Reload");
 		Host.Frame();

@@ -130,6 +130,12 @@ public class ShopTests : Mission
 		Assert.Equal(27 + 50, rifle.damage);
 		Assert.Equal(18, Find<WeaponScriptNEW>("gatlingObject").damage);
 		Assert.Equal(8 + 2.5f, legs.walkSpeed);
+		Host.Axis("Vertical", 1);
+		Host.Frame();
+		Assert.Equal(8 + 2.5f, legs.rigidbody.velocity.z, 3);
+		Host.Hold("Run", true);
+		Host.Frame();
+		Assert.Equal(12 + 2.5f, legs.rigidbody.velocity.z, 3);
 		Assert.Equal(200, health.maxHitPoints);
 		Assert.Equal(200, health.hitPoints);
 		Assert.Equal(3, Host.Gui.Count(c => c.text == "MAX"));
