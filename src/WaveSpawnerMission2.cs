@@ -440,8 +440,7 @@ public partial class WaveSpawnerMission2 : UnityEngine.MonoBehaviour
     }
 
     /// <summary>
-    /// One enemy at a random spawn point for each of amountEnemies. The wave-twelve-to-fourteen
-    /// loops also reach it with "SpawnEnemy" sent upwards from the holders under the spawner.
+    /// One enemy at a random spawn point for each of amountEnemies.
     /// </summary>
     public virtual IEnumerator SpawnEnemy()
     {

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -59,16 +61,25 @@ public class WaveSpawnerMission2Tests : Mission
 	}
 
 	[Fact]
-	public void SpawnEnemySentFromAHolderUnderTheSpawnerSpawnsAnEnemy()
+	public void WaveTwelveTakesOneGhoulAndOneCrawlerFromItsHoldersAtTheirPace()
 	{
 		Landing();
-		var holder = Make("EnemyGhoulHolder");
-		holder.transform.parent = spawner.transform;
-		spawner.amountEnemies = 1;
-		Host.Frame();
-		holder.SendMessageUpwards("SpawnEnemy");
-		Host.Run(5);
-		Assert.Equal(1, Count("Ghoul(Clone)"));
+		foreach (var kind in new[] { "Ghoul", "Crawler" })
+			Make("Enemy" + kind + "Holder", typeof(EnemyHolder)).GetComponent<EnemyHolder>().enemyPrefabs = new[] { Enemy("Held " + kind, "Enemy") };
+		var log = new StringWriter();
+		var console = Console.Error;
+		Console.SetError(log);
+		try
+		{
+			Host.Run(6.1f);
+			Cleared(spawner, 11);
+			while (!spawner.wave12) Host.Frame();
+			Assert.Equal(new[] { 1, 1 }, new[] { Count("Held Ghoul(Clone)"), Count("Held Crawler(Clone)") });
+			Host.Run(6.1f);
+			Assert.Equal(new[] { 3, 4 }, new[] { Count("Held Ghoul(Clone)"), Count("Held Crawler(Clone)") });
+		}
+		finally { Console.SetError(console); }
+		Assert.DoesNotContain("no receiver", log.ToString());
 	}
 
 	[Fact]
