@@ -551,7 +551,7 @@ if(Input.GetKeyDown(KeyCode.F8))
 				PlayerPrefs.SetInt("WaveCompleted", PlayerPrefs.GetInt("WaveCompleted") + 1);
 				
 				SetAliveZero();
-				StartCoroutine(WaveTwenty());
+				StartCoroutine(CompleteWave19());
 				GameObject.Find("WaveMedal").animation.Play();
 				StartCoroutine(MusicFade());
 			}

@@ -76,14 +76,33 @@ public class WaveSpawnerBackupTests : Mission
 	}
 
 	[Fact]
-	public void TheMissionEndLeavesTheRecruitSetAndLoadsTheCredits()
+	public void ClearingWaveNineteenBringsTheBossWhoseEndLeavesTheRecruitSetAndLoadsTheCredits()
 	{
 		PlayerPrefs.SetInt("Medium", 1);
 		Landing();
+		spawner.bossSpawnPoint = Points("Boss Point", 2);
+		spawner.BossEnemyPrefabs = new[] { Enemy("Boss", "Enemy") };
+		spawner.bossOneDropPod = Prop("Drop Pod");
+		spawner.bossOneDropPodDoor = Prop("Drop Pod Door");
 		Host.Run(6.1f);
-		Cleared(spawner, 20);
+		Cleared(spawner, 19);
+		Host.Run(31);
+		Assert.Equal("20", Text("WaveText"));
+		Assert.Equal("FINAL WAVE", Text("BonusText"));
+		Assert.Equal(1, Count("Boss(Clone)"));
+		Assert.Equal(1, spawner.enemiesAlive);
+		Assert.Equal(0, PlayerPrefs.GetInt("RecruitSetCompleted"));
+
+		spawner.enemiesAlive = 0;
+		Host.Frame();
 		Assert.Equal(1, PlayerPrefs.GetInt("RecruitSetCompleted"));
-		Host.Run(40);
+		bool typed = false;
+		for (int i = 0; i < 6000 && Application.loadedLevelName == ""; i++)
+		{
+			Host.Frame();
+			typed |= Application.loadedLevelName == "" && Text("InfoText") == "MISSION COMPLETE";
+		}
+		Assert.True(typed);
 		Assert.Equal("Credits", Application.loadedLevelName);
 		Assert.Equal(1, PlayerPrefs.GetInt("Mission1Completed"));
 	}
