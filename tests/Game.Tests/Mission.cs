@@ -69,6 +69,18 @@ public abstract class Mission : World
 		Host.Frame();
 	}
 
+	/// <summary>Runs frames until a level loads: whether "MISSION COMPLETE" stood typed in InfoText before it.</summary>
+	protected static bool TypedMissionCompleteThenLoaded()
+	{
+		bool typed = false;
+		for (int i = 0; i < 6000 && Application.loadedLevelName == ""; i++)
+		{
+			Host.Frame();
+			typed |= Application.loadedLevelName == "" && GameObject.Find("InfoText").GetComponent<TextMesh>().text == "MISSION COMPLETE";
+		}
+		return typed;
+	}
+
 	protected static void Skip()
 	{
 		Host.Press("backspace");

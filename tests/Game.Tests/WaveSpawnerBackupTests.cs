@@ -96,12 +96,7 @@ public class WaveSpawnerBackupTests : Mission
 		spawner.enemiesAlive = 0;
 		Host.Frame();
 		Assert.Equal(1, PlayerPrefs.GetInt("RecruitSetCompleted"));
-		bool typed = false;
-		for (int i = 0; i < 6000 && Application.loadedLevelName == ""; i++)
-		{
-			Host.Frame();
-			typed |= Application.loadedLevelName == "" && Text("InfoText") == "MISSION COMPLETE";
-		}
+		bool typed = TypedMissionCompleteThenLoaded();
 		Assert.True(typed);
 		Assert.Equal("Credits", Application.loadedLevelName);
 		Assert.Equal(1, PlayerPrefs.GetInt("Mission1Completed"));

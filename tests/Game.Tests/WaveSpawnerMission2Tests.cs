@@ -89,12 +89,7 @@ public class WaveSpawnerMission2Tests : Mission
 		Host.Run(6.1f);
 		Cleared(spawner, 14);
 		var straggler = Tagged("Straggler", "Enemy", typeof(EnemyAICircle));
-		bool typed = false;
-		for (int i = 0; i < 6000 && Application.loadedLevelName == ""; i++)
-		{
-			Host.Frame();
-			typed |= Application.loadedLevelName == "" && Text("InfoText") == "MISSION COMPLETE";
-		}
+		bool typed = TypedMissionCompleteThenLoaded();
 		Assert.False(straggler);
 		Assert.True(typed);
 		Assert.Equal("Survival Menu Walk", Application.loadedLevelName);
