@@ -14,7 +14,7 @@ public class MenuTests : World
 		Assert.Equal("", Application.loadedLevelName);
 
 		Host.Run(2.1f);
-		Assert.True(Shows("Welcome to your first time playing Elite Force!"));
+		Assert.True(Shows("START PLAYING"));
 		Host.Click("START PLAYING");
 		Host.Frame();
 		Assert.Equal("Prologue", Application.loadedLevelName);
