@@ -46,12 +46,16 @@ public class DeromaVoice : MonoBehaviour
 	
 	public void OnTriggerEnter(Collider other)
 	{
+		if (!other.CompareTag("Player"))
+			return;
 		playAudio = true;
 		PlayAudio();
 	}
 	
 	public void OnTriggerStay(Collider other)
 	{
+		if (!other.CompareTag("Player"))
+			return;
 		// Set every physics step while inside; only OnTriggerExit clears it, so the window stays
 		// up until the player leaves.
 		withinDistance = true;	
@@ -59,6 +63,8 @@ public class DeromaVoice : MonoBehaviour
 	
 	public void OnTriggerExit(Collider other)
 	{
+		if (!other.CompareTag("Player"))
+			return;
 		withinDistance = false;
 	}	
 	
