@@ -52,17 +52,20 @@ public class HoloGramChallenges : MonoBehaviour
 	
 	public void OnTriggerEnter(Collider other)
 	{	
+		if (!other.CompareTag("Player")) return;
 		playAudio = true;
 		PlayAudio();
 	}
 	
 	public void OnTriggerStay(Collider other)
 	{
+		if (!other.CompareTag("Player")) return;
 		withinDistance = true;	
 	}
 	
 	public void OnTriggerExit(Collider other)
 	{
+		if (!other.CompareTag("Player")) return;
 		withinDistance = false;
 	}	
 	
