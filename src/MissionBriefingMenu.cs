@@ -284,8 +284,8 @@ public void DoMyWindow1(int windowID) {
 	GUI.Label (new Rect (50, 145, 255, 200), "Elite: The enemy is relentless and will kill you quickly. Be fast and aware at all times.");
 	
 	
-	// Each choice writes all four keys so only one is ever 1. Until a button is pressed, the
-	// stored keys keep their earlier values even though the label starts at Recruit.
+	// Each choice writes all four keys so only one is ever 1. DEPLOY writes them again from the
+	// shown difficulty, so the starting Recruit label is stored too.
 	if (GUI.Button(new Rect(425,
 		140,
 		200,
@@ -348,6 +348,10 @@ public void DoMyWindow1(int windowID) {
 		700,
 		50), "DEPLOY" )) {
 			GameObject.Find("Error").audio.Play();
+			PlayerPrefs.SetInt("Easy", difficulty == "Wimpy" ? 1 : 0);
+			PlayerPrefs.SetInt("Medium", difficulty == "Recruit" ? 1 : 0);
+			PlayerPrefs.SetInt("Hard", difficulty == "Hero" ? 1 : 0);
+			PlayerPrefs.SetInt("Expert", difficulty == "Elite" ? 1 : 0);
 			StartCoroutine(Launch ());
 			
 			
