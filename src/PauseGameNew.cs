@@ -106,13 +106,13 @@ public class PauseGameNew : MonoBehaviour
         // label wins each frame.
         if (PlayerPrefs.GetInt("TotalKills") > -1 && PlayerPrefs.GetInt("TotalKills") < 50)
             ((TextMesh)(GameObject.Find("Challenge1Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("TotalKills"), "/50");
-        // The grant only runs on a frame where the count is exactly 50. A count that moves past a
-        // threshold between two Update calls leaves that tier's flag untouched.
-        if (PlayerPrefs.GetInt("TotalKills") == 50)
+        // The grant runs on a frame where the count is 50 or more and the tier flag is not yet 2,
+        // so a count that moves past a threshold between two Update calls still reaches that tier.
+        if (PlayerPrefs.GetInt("TotalKills") >= 50 && PlayerPrefs.GetInt("TotalKills50") != 2)
         {
             (GameObject.Find("ChallengeBox1").animation).Play();
             // Each tier has a flag in saved preferences that moves 0 → 1 → 2. The first time the
-            // count equals the threshold, the flag is set to 1.
+            // count reaches the threshold, the flag is set to 1.
             if (PlayerPrefs.GetInt("TotalKills50") == 0)
                 PlayerPrefs.SetInt("TotalKills50", 1);
             // A credit is granted only while the flag is 1, and the flag then goes to 2. Later
@@ -128,7 +128,7 @@ public class PauseGameNew : MonoBehaviour
         // text is written, replacing the "/50" text from the range above.
         if (PlayerPrefs.GetInt("TotalKills") > 49 && PlayerPrefs.GetInt("TotalKills") < 500)
             ((TextMesh)(GameObject.Find("Challenge1Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("TotalKills"), "/500");
-        if (PlayerPrefs.GetInt("TotalKills") == 500)
+        if (PlayerPrefs.GetInt("TotalKills") >= 500 && PlayerPrefs.GetInt("TotalKills500") != 2)
         {
             (GameObject.Find("ChallengeBox1").animation).Play();
             if (PlayerPrefs.GetInt("TotalKills500") == 0)
@@ -141,7 +141,7 @@ public class PauseGameNew : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("TotalKills") > 499 && PlayerPrefs.GetInt("TotalKills") < 1000)
             ((TextMesh)(GameObject.Find("Challenge1Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("TotalKills"), "/1000");
-        if (PlayerPrefs.GetInt("TotalKills") == 1000)
+        if (PlayerPrefs.GetInt("TotalKills") >= 1000 && PlayerPrefs.GetInt("TotalKills1000") != 2)
         {
             (GameObject.Find("ChallengeBox1").animation).Play();
             if (PlayerPrefs.GetInt("TotalKills1000") == 0)
@@ -154,7 +154,7 @@ public class PauseGameNew : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("TotalKills") > 999 && PlayerPrefs.GetInt("TotalKills") < 2500)
             ((TextMesh)(GameObject.Find("Challenge1Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("TotalKills"), "/2500");
-        if (PlayerPrefs.GetInt("TotalKills") == 2500)
+        if (PlayerPrefs.GetInt("TotalKills") >= 2500 && PlayerPrefs.GetInt("TotalKills2500") != 2)
         {
             (GameObject.Find("ChallengeBox1").animation).Play();
             if (PlayerPrefs.GetInt("TotalKills2500") == 0)
@@ -167,7 +167,7 @@ public class PauseGameNew : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("TotalKills") > 2499 && PlayerPrefs.GetInt("TotalKills") < 5000)
             ((TextMesh)(GameObject.Find("Challenge1Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("TotalKills"), "/5000");
-        if (PlayerPrefs.GetInt("TotalKills") == 5000)
+        if (PlayerPrefs.GetInt("TotalKills") >= 5000 && PlayerPrefs.GetInt("TotalKills5000") != 2)
         {
             (GameObject.Find("ChallengeBox1").animation).Play();
             if (PlayerPrefs.GetInt("TotalKills5000") == 0)
@@ -186,7 +186,7 @@ public class PauseGameNew : MonoBehaviour
         // label is not written here.
         if (PlayerPrefs.GetInt("HeadShot") > 0 && PlayerPrefs.GetInt("HeadShot") < 10)
             ((TextMesh)(GameObject.Find("Challenge2Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("HeadShot"), "/10");
-        if (PlayerPrefs.GetInt("HeadShot") == 10)
+        if (PlayerPrefs.GetInt("HeadShot") >= 10 && PlayerPrefs.GetInt("HeadShot10") != 2)
         {
             (GameObject.Find("ChallengeBox2").animation).Play();
             if (PlayerPrefs.GetInt("HeadShot10") == 0)
@@ -199,7 +199,7 @@ public class PauseGameNew : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("HeadShot") > 9 && PlayerPrefs.GetInt("HeadShot") < 50)
             ((TextMesh)(GameObject.Find("Challenge2Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("HeadShot"), "/50");
-        if (PlayerPrefs.GetInt("HeadShot") == 50)
+        if (PlayerPrefs.GetInt("HeadShot") >= 50 && PlayerPrefs.GetInt("HeadShot50") != 2)
         {
             (GameObject.Find("ChallengeBox2").animation).Play();
             if (PlayerPrefs.GetInt("HeadShot50") == 0)
@@ -212,7 +212,7 @@ public class PauseGameNew : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("HeadShot") > 49 && PlayerPrefs.GetInt("HeadShot") < 150)
             ((TextMesh)(GameObject.Find("Challenge2Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("HeadShot"), "/150");
-        if (PlayerPrefs.GetInt("HeadShot") == 150)
+        if (PlayerPrefs.GetInt("HeadShot") >= 150 && PlayerPrefs.GetInt("HeadShot150") != 2)
         {
             (GameObject.Find("ChallengeBox2").animation).Play();
             if (PlayerPrefs.GetInt("HeadShot150") == 0)
@@ -225,7 +225,7 @@ public class PauseGameNew : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("HeadShot") > 149 && PlayerPrefs.GetInt("HeadShot") < 500)
             ((TextMesh)(GameObject.Find("Challenge2Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("HeadShot"), "/500");
-        if (PlayerPrefs.GetInt("HeadShot") == 500)
+        if (PlayerPrefs.GetInt("HeadShot") >= 500 && PlayerPrefs.GetInt("HeadShot500") != 2)
         {
             (GameObject.Find("ChallengeBox2").animation).Play();
             if (PlayerPrefs.GetInt("HeadShot500") == 0)
@@ -238,7 +238,7 @@ public class PauseGameNew : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("HeadShot") > 499 && PlayerPrefs.GetInt("HeadShot") < 1000)
             ((TextMesh)(GameObject.Find("Challenge2Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("HeadShot"), "/1000");
-        if (PlayerPrefs.GetInt("HeadShot") == 1000)
+        if (PlayerPrefs.GetInt("HeadShot") >= 1000 && PlayerPrefs.GetInt("HeadShot1000") != 2)
         {
             (GameObject.Find("ChallengeBox2").animation).Play();
             if (PlayerPrefs.GetInt("HeadShot1000") == 0)
@@ -251,7 +251,7 @@ public class PauseGameNew : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("HeadShot") > 999 && PlayerPrefs.GetInt("HeadShot") < 2500)
             ((TextMesh)(GameObject.Find("Challenge2Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("HeadShot"), "/2500");
-        if (PlayerPrefs.GetInt("HeadShot") == 2500)
+        if (PlayerPrefs.GetInt("HeadShot") >= 2500 && PlayerPrefs.GetInt("HeadShot2500") != 2)
         {
             (GameObject.Find("ChallengeBox2").animation).Play();
             if (PlayerPrefs.GetInt("HeadShot2500") == 0)
@@ -270,7 +270,7 @@ public class PauseGameNew : MonoBehaviour
         // through the same 0/1/2 flag.
         if (PlayerPrefs.GetInt("BeastKill") > -1 && PlayerPrefs.GetInt("BeastKill") < 10)
             ((TextMesh)(GameObject.Find("Challenge3Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("BeastKill"), "/10");
-        if (PlayerPrefs.GetInt("BeastKill") == 10)
+        if (PlayerPrefs.GetInt("BeastKill") >= 10 && PlayerPrefs.GetInt("BeastKill10") != 2)
         {
             (GameObject.Find("ChallengeBox3").animation).Play();
             if (PlayerPrefs.GetInt("BeastKill10") == 0)
@@ -283,7 +283,7 @@ public class PauseGameNew : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("BeastKill") > 9 && PlayerPrefs.GetInt("BeastKill") < 25)
             ((TextMesh)(GameObject.Find("Challenge3Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("BeastKill"), "/25");
-        if (PlayerPrefs.GetInt("BeastKill") == 25)
+        if (PlayerPrefs.GetInt("BeastKill") >= 25 && PlayerPrefs.GetInt("BeastKill25") != 2)
         {
             (GameObject.Find("ChallengeBox3").animation).Play();
             if (PlayerPrefs.GetInt("BeastKill25") == 0)
@@ -296,7 +296,7 @@ public class PauseGameNew : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("BeastKill") > 24 && PlayerPrefs.GetInt("BeastKill") < 50)
             ((TextMesh)(GameObject.Find("Challenge3Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("BeastKill"), "/50");
-        if (PlayerPrefs.GetInt("BeastKill") == 50)
+        if (PlayerPrefs.GetInt("BeastKill") >= 50 && PlayerPrefs.GetInt("BeastKill50") != 2)
         {
             (GameObject.Find("ChallengeBox3").animation).Play();
             if (PlayerPrefs.GetInt("BeastKill50") == 0)
@@ -309,7 +309,7 @@ public class PauseGameNew : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("BeastKill") > 49 && PlayerPrefs.GetInt("BeastKill") < 100)
             ((TextMesh)(GameObject.Find("Challenge3Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("BeastKill"), "/100");
-        if (PlayerPrefs.GetInt("BeastKill") == 100)
+        if (PlayerPrefs.GetInt("BeastKill") >= 100 && PlayerPrefs.GetInt("BeastKill100") != 2)
         {
             (GameObject.Find("ChallengeBox3").animation).Play();
             if (PlayerPrefs.GetInt("BeastKill100") == 0)
@@ -322,7 +322,7 @@ public class PauseGameNew : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("BeastKill") > 99 && PlayerPrefs.GetInt("BeastKill") < 250)
             ((TextMesh)(GameObject.Find("Challenge3Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("BeastKill"), "/250");
-        if (PlayerPrefs.GetInt("BeastKill") == 250)
+        if (PlayerPrefs.GetInt("BeastKill") >= 250 && PlayerPrefs.GetInt("BeastKill250") != 2)
         {
             (GameObject.Find("ChallengeBox3").animation).Play();
             if (PlayerPrefs.GetInt("BeastKill250") == 0)
@@ -335,7 +335,7 @@ public class PauseGameNew : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("BeastKill") > 249 && PlayerPrefs.GetInt("BeastKill") < 750)
             ((TextMesh)(GameObject.Find("Challenge3Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("BeastKill"), "/750");
-        if (PlayerPrefs.GetInt("BeastKill") == 750)
+        if (PlayerPrefs.GetInt("BeastKill") >= 750 && PlayerPrefs.GetInt("BeastKill750") != 2)
         {
             (GameObject.Find("ChallengeBox3").animation).Play();
             if (PlayerPrefs.GetInt("BeastKill750") == 0)
@@ -351,7 +351,7 @@ public class PauseGameNew : MonoBehaviour
         // Destroyer kill tiers are 2, 5, 25 and 75. This first range covers counts 0 and 1.
         if (PlayerPrefs.GetInt("BossKill") > -1 && PlayerPrefs.GetInt("BossKill") < 2)
             ((TextMesh)(GameObject.Find("Challenge4Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("BossKill"), "/2");
-        if (PlayerPrefs.GetInt("BossKill") == 2)
+        if (PlayerPrefs.GetInt("BossKill") >= 2 && PlayerPrefs.GetInt("BossKill2") != 2)
         {
             (GameObject.Find("ChallengeBox4").animation).Play();
             if (PlayerPrefs.GetInt("BossKill2") == 0)
@@ -364,7 +364,7 @@ public class PauseGameNew : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("BossKill") > 1 && PlayerPrefs.GetInt("BossKill") < 5)
             ((TextMesh)(GameObject.Find("Challenge4Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("BossKill"), "/5");
-        if (PlayerPrefs.GetInt("BossKill") == 5)
+        if (PlayerPrefs.GetInt("BossKill") >= 5 && PlayerPrefs.GetInt("BossKill5") != 2)
         {
             (GameObject.Find("ChallengeBox4").animation).Play();
             if (PlayerPrefs.GetInt("BossKill5") == 0)
@@ -377,7 +377,7 @@ public class PauseGameNew : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("BossKill") > 4 && PlayerPrefs.GetInt("BossKill") < 25)
             ((TextMesh)(GameObject.Find("Challenge4Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("BossKill"), "/25");
-        if (PlayerPrefs.GetInt("BossKill") == 25)
+        if (PlayerPrefs.GetInt("BossKill") >= 25 && PlayerPrefs.GetInt("BossKill25") != 2)
         {
             (GameObject.Find("ChallengeBox4").animation).Play();
             if (PlayerPrefs.GetInt("BossKill25") == 0)
@@ -390,7 +390,7 @@ public class PauseGameNew : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("BossKill") > 24 && PlayerPrefs.GetInt("BossKill") < 75)
             ((TextMesh)(GameObject.Find("Challenge4Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("BossKill"), "/75");
-        if (PlayerPrefs.GetInt("BossKill") == 75)
+        if (PlayerPrefs.GetInt("BossKill") >= 75 && PlayerPrefs.GetInt("BossKill75") != 2)
         {
             (GameObject.Find("ChallengeBox4").animation).Play();
             if (PlayerPrefs.GetInt("BossKill75") == 0)
@@ -408,7 +408,7 @@ public class PauseGameNew : MonoBehaviour
         // ChallengeBox6, not Challenge5.
         if (PlayerPrefs.GetInt("OrbKill") > -1 && PlayerPrefs.GetInt("OrbKill") < 5)
             ((TextMesh)(GameObject.Find("Challenge6Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("OrbKill"), "/5");
-        if (PlayerPrefs.GetInt("OrbKill") == 5)
+        if (PlayerPrefs.GetInt("OrbKill") >= 5 && PlayerPrefs.GetInt("OrbKill5") != 2)
         {
             (GameObject.Find("ChallengeBox6").animation).Play();
             if (PlayerPrefs.GetInt("OrbKill5") == 0)
@@ -421,7 +421,7 @@ public class PauseGameNew : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("OrbKill") > 4 && PlayerPrefs.GetInt("OrbKill") < 25)
             ((TextMesh)(GameObject.Find("Challenge6Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("OrbKill"), "/25");
-        if (PlayerPrefs.GetInt("OrbKill") == 25)
+        if (PlayerPrefs.GetInt("OrbKill") >= 25 && PlayerPrefs.GetInt("OrbKill25") != 2)
         {
             (GameObject.Find("ChallengeBox6").animation).Play();
             if (PlayerPrefs.GetInt("OrbKill25") == 0)
@@ -434,7 +434,7 @@ public class PauseGameNew : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("OrbKill") > 24 && PlayerPrefs.GetInt("OrbKill") < 50)
             ((TextMesh)(GameObject.Find("Challenge6Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("OrbKill"), "/50");
-        if (PlayerPrefs.GetInt("OrbKill") == 50)
+        if (PlayerPrefs.GetInt("OrbKill") >= 50 && PlayerPrefs.GetInt("OrbKill50") != 2)
         {
             (GameObject.Find("ChallengeBox6").animation).Play();
             if (PlayerPrefs.GetInt("OrbKill50") == 0)
@@ -447,7 +447,7 @@ public class PauseGameNew : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("OrbKill") > 49 && PlayerPrefs.GetInt("OrbKill") < 100)
             ((TextMesh)(GameObject.Find("Challenge6Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("OrbKill"), "/100");
-        if (PlayerPrefs.GetInt("OrbKill") == 100)
+        if (PlayerPrefs.GetInt("OrbKill") >= 100 && PlayerPrefs.GetInt("OrbKill100") != 2)
         {
             (GameObject.Find("ChallengeBox6").animation).Play();
             if (PlayerPrefs.GetInt("OrbKill100") == 0)
@@ -464,7 +464,7 @@ public class PauseGameNew : MonoBehaviour
         // ChallengeBox5.
         if (PlayerPrefs.GetInt("WaveCompleted") > -1 && PlayerPrefs.GetInt("WaveCompleted") < 5)
             ((TextMesh)(GameObject.Find("Challenge5Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("WaveCompleted"), "/5");
-        if (PlayerPrefs.GetInt("WaveCompleted") == 5)
+        if (PlayerPrefs.GetInt("WaveCompleted") >= 5 && PlayerPrefs.GetInt("WaveCompleted5") != 2)
         {
             (GameObject.Find("ChallengeBox5").animation).Play();
             if (PlayerPrefs.GetInt("WaveCompleted5") == 0)
@@ -477,7 +477,7 @@ public class PauseGameNew : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("WaveCompleted") > 4 && PlayerPrefs.GetInt("WaveCompleted") < 25)
             ((TextMesh)(GameObject.Find("Challenge5Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("WaveCompleted"), "/25");
-        if (PlayerPrefs.GetInt("WaveCompleted") == 25)
+        if (PlayerPrefs.GetInt("WaveCompleted") >= 25 && PlayerPrefs.GetInt("WaveCompleted25") != 2)
         {
             (GameObject.Find("ChallengeBox5").animation).Play();
             if (PlayerPrefs.GetInt("WaveCompleted25") == 0)
@@ -490,7 +490,7 @@ public class PauseGameNew : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("WaveCompleted") > 24 && PlayerPrefs.GetInt("WaveCompleted") < 75)
             ((TextMesh)(GameObject.Find("Challenge5Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("WaveCompleted"), "/75");
-        if (PlayerPrefs.GetInt("WaveCompleted") == 75)
+        if (PlayerPrefs.GetInt("WaveCompleted") >= 75 && PlayerPrefs.GetInt("WaveCompleted75") != 2)
         {
             (GameObject.Find("ChallengeBox5").animation).Play();
             if (PlayerPrefs.GetInt("WaveCompleted75") == 0)
@@ -503,7 +503,7 @@ public class PauseGameNew : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("WaveCompleted") > 74 && PlayerPrefs.GetInt("WaveCompleted") < 150)
             ((TextMesh)(GameObject.Find("Challenge5Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("WaveCompleted"), "/150");
-        if (PlayerPrefs.GetInt("WaveCompleted") == 150)
+        if (PlayerPrefs.GetInt("WaveCompleted") >= 150 && PlayerPrefs.GetInt("WaveCompleted150") != 2)
         {
             (GameObject.Find("ChallengeBox5").animation).Play();
             if (PlayerPrefs.GetInt("WaveCompleted150") == 0)
@@ -516,7 +516,7 @@ public class PauseGameNew : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("WaveCompleted") > 149 && PlayerPrefs.GetInt("WaveCompleted") < 300)
             ((TextMesh)(GameObject.Find("Challenge5Text").GetComponent(typeof(TextMesh)))).text = ("") + Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("WaveCompleted"), "/300");
-        if (PlayerPrefs.GetInt("WaveCompleted") == 300)
+        if (PlayerPrefs.GetInt("WaveCompleted") >= 300 && PlayerPrefs.GetInt("WaveCompleted300") != 2)
         {
             (GameObject.Find("ChallengeBox5").animation).Play();
             if (PlayerPrefs.GetInt("WaveCompleted300") == 0)

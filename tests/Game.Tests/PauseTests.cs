@@ -149,14 +149,17 @@ public class PauseTests : Mission
 		PlayerPrefs.SetInt("OrbKill", 25);
 		Menu(pause);
 		Host.Frame();
-		Assert.Equal(2, PlayerPrefs.GetInt("UnlockPoints"));
+		Assert.Equal(4, PlayerPrefs.GetInt("UnlockPoints"));
 		Assert.Equal(2, PlayerPrefs.GetInt("TotalKills50"));
 		Assert.Equal(2, PlayerPrefs.GetInt("OrbKill25"));
+		Assert.Equal(2, PlayerPrefs.GetInt("WaveCompleted5"));
 		Assert.Equal("50/500", Text(GameObject.Find("Challenge1Text")));
 		Assert.Equal("7/25", Text(GameObject.Find("Challenge5Text")));
 		Assert.Equal("25/50", Text(GameObject.Find("Challenge6Text")));
 		Assert.True(GameObject.Find("ChallengeBox1").animation.isPlaying);
-		Assert.False(GameObject.Find("ChallengeBox5").animation.isPlaying);
+		Assert.True(GameObject.Find("ChallengeBox5").animation.isPlaying);
+		Host.Frame();
+		Assert.Equal(4, PlayerPrefs.GetInt("UnlockPoints"));
 	}
 
 	[Fact]
