@@ -526,12 +526,16 @@ public class SniperScript : MonoBehaviour
 			kickScript.StartCoroutine(kickScript.Kick());
 			// Setting reloading blocks firing and aiming for 0.8 s. Another kick is possible only
 			// after 1.1 s.
+			bool wasReloading= reloading;
 			reloading = true;
 			bool canSwicthMode= false;
 			GameObject.Find("MainCameraRoot").animation.Play("CameraKick");
 			GameObject.Find("LegKick").animation.Play();
 			yield return new WaitForSeconds (0.8f);
-			reloading = false;
+			if(!wasReloading)
+			{
+				reloading = false;
+			}
 			canSwicthMode = true;
 			yield return new WaitForSeconds (0.3f);
 			canKick = true;
