@@ -179,7 +179,7 @@ public class VisorEquip : MonoBehaviour
                     reloadAmount2 = sniperScript.canReload;
                     reloadAmount3 = shotGunScript.canReload;
                     reloadAmount4 = alienGunScript.canReload;
-                    reloadAmount5 = alienGunScript.canReload;
+                    reloadAmount5 = waveRifleScript.canReload;
                     if ((weaponScript2.weaponToSelect == 2))
                         GameObject.Find("pasted__pasted__joint21").animation.Play("AssaultRifleArmReload");
                     if ((weaponScript2.weaponToSelect == 1))
