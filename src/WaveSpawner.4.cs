@@ -67,14 +67,13 @@ public partial class WaveSpawner : MonoBehaviour {
 		yield return new WaitForSeconds(0.5f);
 		
 		// The enemy and orb lists are taken before the half-second wait, so anything spawned
-		// during the wait is not killed, and anything destroyed during it may already be gone when
-		// the message is sent.
+		// during the wait is not killed, and anything destroyed during it is skipped.
 		for (int enemyIndex = 0; enemyIndex < enemies.Length; enemyIndex++)
-			if(enemiesAlive >= 0)
+			if(enemiesAlive >= 0 && enemies[enemyIndex] != null)
 				enemies[enemyIndex].SendMessage("Kill", 1);
 		
 		for (int orbIndex = 0; orbIndex < orbs.Length; orbIndex++)
-			if(enemiesAlive >= 0)
+			if(enemiesAlive >= 0 && orbs[orbIndex] != null)
 				orbs[orbIndex].SendMessage("KillOrb", 1);
 	}
 	
