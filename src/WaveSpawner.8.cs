@@ -14,12 +14,12 @@ public partial class WaveSpawner : MonoBehaviour {
 		yield return new WaitForSeconds( 3 );
 		
 		// Each difficulty flag is checked independently, so if more than one is set to 1, several
-		// blocks run in turn; the first one to start a clip makes every later isPlaying check
-		// true, which ends the whole coroutine.
-		if(PlayerPrefs.GetInt("Easy")==1)
+		// blocks are considered in turn; the first one to start a clip makes every later block
+		// skip its line, and the routine carries on to the text.
+		if(PlayerPrefs.GetInt("Easy")==1 && !audio.isPlaying)
 				{
-					// If the shared AudioSource is still busy, yield break ends the routine
-					// entirely, so the text animation and fadeandload never run for this call.
+					// The outer check already skips this block while the shared AudioSource is
+					// busy, so this yield break is not reached.
 					if(audio.isPlaying)
 					yield break;
 					
@@ -30,7 +30,7 @@ public partial class WaveSpawner : MonoBehaviour {
 					audio.Play();
 				}
 		
-		if(PlayerPrefs.GetInt("Medium")==1)
+		if(PlayerPrefs.GetInt("Medium")==1 && !audio.isPlaying)
 				{
 				if(audio.isPlaying)
 					yield break;
@@ -40,7 +40,7 @@ public partial class WaveSpawner : MonoBehaviour {
 				audio.Play();
 				}
 				
-		if(PlayerPrefs.GetInt("Hard")==1)
+		if(PlayerPrefs.GetInt("Hard")==1 && !audio.isPlaying)
 				{
 					if(audio.isPlaying)
 					yield break;
@@ -50,7 +50,7 @@ public partial class WaveSpawner : MonoBehaviour {
 				audio.Play();
 				}
 				
-		if(PlayerPrefs.GetInt("Expert")==1)
+		if(PlayerPrefs.GetInt("Expert")==1 && !audio.isPlaying)
 				{
 					if(audio.isPlaying)
 					yield break;
