@@ -186,12 +186,12 @@ if(Input.GetKeyDown(KeyCode.F8))
 			GameObject.Find("Upgrade Station").animation.Play("UpgradeStation1Up");
 			GameObject.Find("Upgrade Station Decoy").renderer.enabled = false;
 
-				// This branch goes straight from saving progress to WaveSix without calling
-				// SetAliveZero.
+				// This branch saves progress and resets the alive count before starting WaveSix.
 				PlayerPrefs.SetInt("WaveNumber", 6);
 				PlayerPrefs.SetInt("WaveCompleted", PlayerPrefs.GetInt("WaveCompleted") + 1);
 
-				// WaveSix is started with enemiesAlive left at whatever value ended wave 5.
+				// WaveSix is started with enemiesAlive reset to zero.
+				SetAliveZero();
 				StartCoroutine(WaveSix());
 				GameObject.Find("WaveMedal").animation.Play();
 				StartCoroutine(MusicFade());
