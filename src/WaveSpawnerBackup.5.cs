@@ -169,16 +169,16 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				case 2:
 					for (this.EnemyIndex = 0; this.EnemyIndex < this.Enemies.Length; this.EnemyIndex++)
 					{
-						if (this.Spawner.enemiesAlive >= 0)
+						if (this.Spawner.enemiesAlive >= 0 && this.Enemies[this.EnemyIndex] != null)
 						{
-							// A message sent to a destroyed object would fail, so these loops rely
-							// on the arrays still holding live objects after the wait.
+							// A message sent to a destroyed object would fail, so these loops skip
+							// entries destroyed during the wait.
 							this.Enemies[this.EnemyIndex].SendMessage("Kill", 1);
 						}
 					}
 					for (this.OrbIndex = 0; this.OrbIndex < this.EnemyOrbs.Length; this.OrbIndex++)
 					{
-						if (this.Spawner.enemiesAlive >= 0)
+						if (this.Spawner.enemiesAlive >= 0 && this.EnemyOrbs[this.OrbIndex] != null)
 						{
 							this.EnemyOrbs[this.OrbIndex].SendMessage("KillOrb", 1);
 						}
