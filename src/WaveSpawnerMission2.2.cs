@@ -774,8 +774,8 @@ StartCoroutine(CrawlerSpawnWaveSeven());
 
 /// <summary>
 /// Spawns wave seven's soldiers in rounds of three, Enemy6, Enemy7 and Enemy9, each after a random
-/// 1 to 3 second delay. The quota is checked only before each round, so a whole round of three
-/// always spawns.
+/// 1 to 3 second delay. The quota is checked before each spawn, so a round stops early once the
+/// quota reaches zero.
 /// </summary>
 public virtual IEnumerator EnemySpawnWaveSeven()
 {
@@ -784,9 +784,11 @@ while (amountEnemies > (int)0)
 yield return new WaitForSeconds((float)Random.Range((float)1f, (float)3f));
 Instantiate(Resources.Load("Mission5/Enemy6", typeof(GameObject)));
 amountEnemies--;
+if (amountEnemies <= (int)0) yield break;
 yield return new WaitForSeconds((float)Random.Range((float)1f, (float)3f));
 Instantiate(Resources.Load("Mission5/Enemy7", typeof(GameObject)));
 amountEnemies--;
+if (amountEnemies <= (int)0) yield break;
 yield return new WaitForSeconds((float)Random.Range((float)1f, (float)3f));
 Instantiate(Resources.Load("Mission5/Enemy9", typeof(GameObject)));
 amountEnemies--;
