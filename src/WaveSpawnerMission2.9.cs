@@ -48,7 +48,7 @@ public partial class WaveSpawnerMission2 : MonoBehaviour
                 UnityEngine.GameObject.Find("UpgradeBeam").renderer.enabled = false;
                 UnityEngine.GameObject.Find("WaveBeginning").animation.Play();
                 UnityEngine.GameObject.Find("UpgradeUn-Available").light.enabled = true;
-                UnityEngine.GameObject.Find("UpgradeAvailable").light.enabled = true;
+                UnityEngine.GameObject.Find("UpgradeAvailable").light.enabled = false;
                 UnityEngine.GameObject.Find("Upgrade Station").animation.Play("UpgradeStation1Down");
                 UnityEngine.GameObject.Find("Upgrade Station Decoy").renderer.enabled = true;
                 UnityEngine.GameObject.Find("BonusText").animation.Play();
