@@ -112,8 +112,7 @@ public partial class WaveSpawnerTAD : MonoBehaviour {
 			GameObject.Find("WaveMedal").animation.Play();
 			StartCoroutine(MusicFade());
 		}
-		// This block runs the same steps as the others, except that SetAliveZero is not called
-		// before WaveSix starts.
+		// This block runs the same steps as the others.
 		if(wave5 == yes && enemiesAlive <= 0 &&  wave5 == yes)
 		{
 			wave5 = false;
@@ -130,6 +129,7 @@ public partial class WaveSpawnerTAD : MonoBehaviour {
 			PlayerPrefs.SetInt("WaveNumber",6);
 			PlayerPrefs.SetInt("WaveCompleted", PlayerPrefs.GetInt("WaveCompleted") + 1);
 
+			SetAliveZero();
 			StartCoroutine(WaveSix());
 			// Use to end the wave.
 			GameObject.Find("WaveMedal").animation.Play();
