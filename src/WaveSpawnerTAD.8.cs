@@ -626,7 +626,7 @@ public partial class WaveSpawnerTAD : UnityEngine.MonoBehaviour
                     {
                         Spawner.roundRunning = true;
                         ((UnityEngine.Behaviour)UnityEngine.GameObject.Find("UpgradeUn-Available").light).enabled = true;
-                        ((UnityEngine.Behaviour)UnityEngine.GameObject.Find("UpgradeAvailable").light).enabled = true;
+                        ((UnityEngine.Behaviour)UnityEngine.GameObject.Find("UpgradeAvailable").light).enabled = false;
                         UnityEngine.GameObject.Find("Upgrade Station").animation.Play(
                             "UpgradeStation1Down");
                         UnityEngine.GameObject.Find("Upgrade Station Decoy").renderer.enabled = true;
