@@ -14,14 +14,15 @@ public class WelcomeScreen : MonoBehaviour {
 	public Vector2 scrollPosition = Vector2.zero;
 	public bool openScreen = false;
 	/// <summary>
-	/// Computed once from the screen size when the component is created, to centre the 700x500
+	/// Computed once from the screen size when the component starts, to centre the 700x500
 	/// window. A 1280x720 screen gives x = 290, y = 110. A later resolution change does not
 	/// re-centre it.
 	/// </summary>
-	Rect windowRect = new Rect(Screen.width/2 - 350, Screen.height/2 - 250, 700, 500);
+	Rect windowRect;
 	
 	// Use this for initialization
 	IEnumerator Start () {
+		windowRect = new Rect(Screen.width/2 - 350, Screen.height/2 - 250, 700, 500);
 		// The window stays hidden for waitTime seconds after start, 3 by default.
 		yield return new WaitForSeconds(waitTime);
 		openScreen = true;
