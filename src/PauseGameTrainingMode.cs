@@ -168,12 +168,12 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge1Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("TotalKills"), "/50");
 		}
-		// A milestone pays out only on a frame where the stored count equals the threshold
-		// exactly. The flag key runs 0 (not reached), 1 (reached, credit pending), 2 (credited).
-		if (PlayerPrefs.GetInt("TotalKills") == 50)
+		// A milestone pays out on a frame where the stored count has reached the threshold and
+		// the flag is not yet 2. The flag key runs 0 (not reached), 1 (reached, credit pending),
+		// 2 (credited).
+		if (PlayerPrefs.GetInt("TotalKills") >= 50 && PlayerPrefs.GetInt("TotalKills50") != 2)
 		{
-			// The animation restarts on every frame the count sits at the threshold, not only on
-			// the frame the credit is paid.
+			// The animation plays on the frame the credit is paid.
 			GameObject.Find("ChallengeBox1").animation.Play();
 			if (PlayerPrefs.GetInt("TotalKills50") == 0)
 			{
@@ -192,7 +192,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge1Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("TotalKills"), "/500");
 		}
-		if (PlayerPrefs.GetInt("TotalKills") == 500)
+		if (PlayerPrefs.GetInt("TotalKills") >= 500 && PlayerPrefs.GetInt("TotalKills500") != 2)
 		{
 			GameObject.Find("ChallengeBox1").animation.Play();
 			if (PlayerPrefs.GetInt("TotalKills500") == 0)
@@ -209,7 +209,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge1Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("TotalKills"), "/1000");
 		}
-		if (PlayerPrefs.GetInt("TotalKills") == 1000)
+		if (PlayerPrefs.GetInt("TotalKills") >= 1000 && PlayerPrefs.GetInt("TotalKills1000") != 2)
 		{
 			GameObject.Find("ChallengeBox1").animation.Play();
 			if (PlayerPrefs.GetInt("TotalKills1000") == 0)
@@ -226,7 +226,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge1Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("TotalKills"), "/2500");
 		}
-		if (PlayerPrefs.GetInt("TotalKills") == 2500)
+		if (PlayerPrefs.GetInt("TotalKills") >= 2500 && PlayerPrefs.GetInt("TotalKills2500") != 2)
 		{
 			GameObject.Find("ChallengeBox1").animation.Play();
 			if (PlayerPrefs.GetInt("TotalKills2500") == 0)
@@ -243,7 +243,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge1Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("TotalKills"), "/5000");
 		}
-		if (PlayerPrefs.GetInt("TotalKills") == 5000)
+		if (PlayerPrefs.GetInt("TotalKills") >= 5000 && PlayerPrefs.GetInt("TotalKills5000") != 2)
 		{
 			GameObject.Find("ChallengeBox1").animation.Play();
 			if (PlayerPrefs.GetInt("TotalKills5000") == 0)
@@ -268,7 +268,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge2Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("HeadShot"), "/10");
 		}
-		if (PlayerPrefs.GetInt("HeadShot") == 10)
+		if (PlayerPrefs.GetInt("HeadShot") >= 10 && PlayerPrefs.GetInt("HeadShot10") != 2)
 		{
 			GameObject.Find("ChallengeBox2").animation.Play();
 			if (PlayerPrefs.GetInt("HeadShot10") == 0)
@@ -285,7 +285,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge2Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("HeadShot"), "/50");
 		}
-		if (PlayerPrefs.GetInt("HeadShot") == 50)
+		if (PlayerPrefs.GetInt("HeadShot") >= 50 && PlayerPrefs.GetInt("HeadShot50") != 2)
 		{
 			GameObject.Find("ChallengeBox2").animation.Play();
 			if (PlayerPrefs.GetInt("HeadShot50") == 0)
@@ -302,7 +302,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge2Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("HeadShot"), "/150");
 		}
-		if (PlayerPrefs.GetInt("HeadShot") == 150)
+		if (PlayerPrefs.GetInt("HeadShot") >= 150 && PlayerPrefs.GetInt("HeadShot150") != 2)
 		{
 			GameObject.Find("ChallengeBox2").animation.Play();
 			if (PlayerPrefs.GetInt("HeadShot150") == 0)
@@ -319,7 +319,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge2Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("HeadShot"), "/500");
 		}
-		if (PlayerPrefs.GetInt("HeadShot") == 500)
+		if (PlayerPrefs.GetInt("HeadShot") >= 500 && PlayerPrefs.GetInt("HeadShot500") != 2)
 		{
 			GameObject.Find("ChallengeBox2").animation.Play();
 			if (PlayerPrefs.GetInt("HeadShot500") == 0)
@@ -336,7 +336,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge2Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("HeadShot"), "/1000");
 		}
-		if (PlayerPrefs.GetInt("HeadShot") == 1000)
+		if (PlayerPrefs.GetInt("HeadShot") >= 1000 && PlayerPrefs.GetInt("HeadShot1000") != 2)
 		{
 			GameObject.Find("ChallengeBox2").animation.Play();
 			if (PlayerPrefs.GetInt("HeadShot1000") == 0)
@@ -353,7 +353,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge2Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("HeadShot"), "/2500");
 		}
-		if (PlayerPrefs.GetInt("HeadShot") == 2500)
+		if (PlayerPrefs.GetInt("HeadShot") >= 2500 && PlayerPrefs.GetInt("HeadShot2500") != 2)
 		{
 			GameObject.Find("ChallengeBox2").animation.Play();
 			if (PlayerPrefs.GetInt("HeadShot2500") == 0)
@@ -375,7 +375,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge3Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("BeastKill"), "/10");
 		}
-		if (PlayerPrefs.GetInt("BeastKill") == 10)
+		if (PlayerPrefs.GetInt("BeastKill") >= 10 && PlayerPrefs.GetInt("BeastKill10") != 2)
 		{
 			GameObject.Find("ChallengeBox3").animation.Play();
 			if (PlayerPrefs.GetInt("BeastKill10") == 0)
@@ -392,7 +392,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge3Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("BeastKill"), "/25");
 		}
-		if (PlayerPrefs.GetInt("BeastKill") == 25)
+		if (PlayerPrefs.GetInt("BeastKill") >= 25 && PlayerPrefs.GetInt("BeastKill25") != 2)
 		{
 			GameObject.Find("ChallengeBox3").animation.Play();
 			if (PlayerPrefs.GetInt("BeastKill25") == 0)
@@ -409,7 +409,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge3Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("BeastKill"), "/50");
 		}
-		if (PlayerPrefs.GetInt("BeastKill") == 50)
+		if (PlayerPrefs.GetInt("BeastKill") >= 50 && PlayerPrefs.GetInt("BeastKill50") != 2)
 		{
 			GameObject.Find("ChallengeBox3").animation.Play();
 			if (PlayerPrefs.GetInt("BeastKill50") == 0)
@@ -426,7 +426,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge3Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("BeastKill"), "/100");
 		}
-		if (PlayerPrefs.GetInt("BeastKill") == 100)
+		if (PlayerPrefs.GetInt("BeastKill") >= 100 && PlayerPrefs.GetInt("BeastKill100") != 2)
 		{
 			GameObject.Find("ChallengeBox3").animation.Play();
 			if (PlayerPrefs.GetInt("BeastKill100") == 0)
@@ -443,7 +443,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge3Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("BeastKill"), "/250");
 		}
-		if (PlayerPrefs.GetInt("BeastKill") == 250)
+		if (PlayerPrefs.GetInt("BeastKill") >= 250 && PlayerPrefs.GetInt("BeastKill250") != 2)
 		{
 			GameObject.Find("ChallengeBox3").animation.Play();
 			if (PlayerPrefs.GetInt("BeastKill250") == 0)
@@ -460,7 +460,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge3Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("BeastKill"), "/750");
 		}
-		if (PlayerPrefs.GetInt("BeastKill") == 750)
+		if (PlayerPrefs.GetInt("BeastKill") >= 750 && PlayerPrefs.GetInt("BeastKill750") != 2)
 		{
 			GameObject.Find("ChallengeBox3").animation.Play();
 			if (PlayerPrefs.GetInt("BeastKill750") == 0)
@@ -482,7 +482,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge4Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("BossKill"), "/2");
 		}
-		if (PlayerPrefs.GetInt("BossKill") == 2)
+		if (PlayerPrefs.GetInt("BossKill") >= 2 && PlayerPrefs.GetInt("BossKill2") != 2)
 		{
 			GameObject.Find("ChallengeBox4").animation.Play();
 			if (PlayerPrefs.GetInt("BossKill2") == 0)
@@ -499,7 +499,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge4Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("BossKill"), "/5");
 		}
-		if (PlayerPrefs.GetInt("BossKill") == 5)
+		if (PlayerPrefs.GetInt("BossKill") >= 5 && PlayerPrefs.GetInt("BossKill5") != 2)
 		{
 			GameObject.Find("ChallengeBox4").animation.Play();
 			if (PlayerPrefs.GetInt("BossKill5") == 0)
@@ -516,7 +516,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge4Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("BossKill"), "/25");
 		}
-		if (PlayerPrefs.GetInt("BossKill") == 25)
+		if (PlayerPrefs.GetInt("BossKill") >= 25 && PlayerPrefs.GetInt("BossKill25") != 2)
 		{
 			GameObject.Find("ChallengeBox4").animation.Play();
 			if (PlayerPrefs.GetInt("BossKill25") == 0)
@@ -533,7 +533,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge4Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("BossKill"), "/75");
 		}
-		if (PlayerPrefs.GetInt("BossKill") == 75)
+		if (PlayerPrefs.GetInt("BossKill") >= 75 && PlayerPrefs.GetInt("BossKill75") != 2)
 		{
 			GameObject.Find("ChallengeBox4").animation.Play();
 			if (PlayerPrefs.GetInt("BossKill75") == 0)
@@ -556,7 +556,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge6Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("OrbKill"), "/5");
 		}
-		if (PlayerPrefs.GetInt("OrbKill") == 5)
+		if (PlayerPrefs.GetInt("OrbKill") >= 5 && PlayerPrefs.GetInt("OrbKill5") != 2)
 		{
 			GameObject.Find("ChallengeBox6").animation.Play();
 			if (PlayerPrefs.GetInt("OrbKill5") == 0)
@@ -573,7 +573,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge6Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("OrbKill"), "/25");
 		}
-		if (PlayerPrefs.GetInt("OrbKill") == 25)
+		if (PlayerPrefs.GetInt("OrbKill") >= 25 && PlayerPrefs.GetInt("OrbKill25") != 2)
 		{
 			GameObject.Find("ChallengeBox6").animation.Play();
 			if (PlayerPrefs.GetInt("OrbKill25") == 0)
@@ -590,7 +590,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge6Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("OrbKill"), "/50");
 		}
-		if (PlayerPrefs.GetInt("OrbKill") == 50)
+		if (PlayerPrefs.GetInt("OrbKill") >= 50 && PlayerPrefs.GetInt("OrbKill50") != 2)
 		{
 			GameObject.Find("ChallengeBox6").animation.Play();
 			if (PlayerPrefs.GetInt("OrbKill50") == 0)
@@ -607,7 +607,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge6Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("OrbKill"), "/100");
 		}
-		if (PlayerPrefs.GetInt("OrbKill") == 100)
+		if (PlayerPrefs.GetInt("OrbKill") >= 100 && PlayerPrefs.GetInt("OrbKill100") != 2)
 		{
 			GameObject.Find("ChallengeBox6").animation.Play();
 			if (PlayerPrefs.GetInt("OrbKill100") == 0)
@@ -630,7 +630,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge5Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("WaveCompleted"), "/5");
 		}
-		if (PlayerPrefs.GetInt("WaveCompleted") == 5)
+		if (PlayerPrefs.GetInt("WaveCompleted") >= 5 && PlayerPrefs.GetInt("WaveCompleted5") != 2)
 		{
 			GameObject.Find("ChallengeBox5").animation.Play();
 			if (PlayerPrefs.GetInt("WaveCompleted5") == 0)
@@ -647,7 +647,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge5Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("WaveCompleted"), "/25");
 		}
-		if (PlayerPrefs.GetInt("WaveCompleted") == 25)
+		if (PlayerPrefs.GetInt("WaveCompleted") >= 25 && PlayerPrefs.GetInt("WaveCompleted25") != 2)
 		{
 			GameObject.Find("ChallengeBox5").animation.Play();
 			if (PlayerPrefs.GetInt("WaveCompleted25") == 0)
@@ -664,7 +664,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge5Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("WaveCompleted"), "/75");
 		}
-		if (PlayerPrefs.GetInt("WaveCompleted") == 75)
+		if (PlayerPrefs.GetInt("WaveCompleted") >= 75 && PlayerPrefs.GetInt("WaveCompleted75") != 2)
 		{
 			GameObject.Find("ChallengeBox5").animation.Play();
 			if (PlayerPrefs.GetInt("WaveCompleted75") == 0)
@@ -681,7 +681,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge5Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("WaveCompleted"), "/150");
 		}
-		if (PlayerPrefs.GetInt("WaveCompleted") == 150)
+		if (PlayerPrefs.GetInt("WaveCompleted") >= 150 && PlayerPrefs.GetInt("WaveCompleted150") != 2)
 		{
 			GameObject.Find("ChallengeBox5").animation.Play();
 			if (PlayerPrefs.GetInt("WaveCompleted150") == 0)
@@ -698,7 +698,7 @@ public class PauseGameTrainingMode : MonoBehaviour
 		{
 			((TextMesh)GameObject.Find("Challenge5Text").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(PlayerPrefs.GetInt("WaveCompleted"), "/300");
 		}
-		if (PlayerPrefs.GetInt("WaveCompleted") == 300)
+		if (PlayerPrefs.GetInt("WaveCompleted") >= 300 && PlayerPrefs.GetInt("WaveCompleted300") != 2)
 		{
 			GameObject.Find("ChallengeBox5").animation.Play();
 			if (PlayerPrefs.GetInt("WaveCompleted300") == 0)
