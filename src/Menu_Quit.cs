@@ -6,12 +6,14 @@ public class Menu_Quit : UnityEngine.MonoBehaviour {
 	private bool showText = true;
 	private bool withinDistance;
 	/// <summary>
-	/// Any collider inside the trigger sets the flag, not only the player.
+	/// Only the player inside the trigger sets the flag.
 	/// </summary>
 	public void OnTriggerStay(UnityEngine.Collider other) {
+		if (!other.CompareTag("Player")) return;
 		withinDistance = true;
 	}
 	public void OnTriggerExit(UnityEngine.Collider other) {
+		if (!other.CompareTag("Player")) return;
 		withinDistance = false;
 	}
 	public void OnGUI() {

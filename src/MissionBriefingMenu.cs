@@ -63,6 +63,7 @@ public class MissionBriefingMenu  : MonoBehaviour {
 		
 	}
 	public void OnTriggerEnter(Collider other){
+		if (!other.CompareTag("Player")) return;
 		// The intro only plays when the briefing page is current, so re-entering on another page
 		// stays silent.
 		if (window1open == true){
@@ -78,12 +79,14 @@ public class MissionBriefingMenu  : MonoBehaviour {
 	}
 	
 	public void OnTriggerStay(Collider other) {
+     if (!other.CompareTag("Player")) return;
      // Set on every physics step inside the trigger and cleared on exit. OnGUI shows the panels
      // only while it is true.
      withinDistance = true; 
      
    }
    public void OnTriggerExit(Collider other){
+   	if (!other.CompareTag("Player")) return;
    	withinDistance = false; 
 	GameObject.Find("TalkingRobotBody").animation.CrossFade("RobotIdle", 0.5f);
    }

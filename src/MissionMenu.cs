@@ -79,9 +79,10 @@ public class MissionMenu : MonoBehaviour
 	//Notice when the player enters the trigger on the Pod
 	public virtual void OnTriggerEnter(Collider other)
 	{
+		if (!other.CompareTag("Player")) return;
 		
 		// The flags are raised before the arm animations, and the PlayAudio calls clear them, so
-		// the narration for the open window plays once each time a collider enters.
+		// the narration for the open window plays once each time the player enters.
 		if (window1open == true) playAudio1 = true;
 		if (window3open == true) playAudio2 = true;
 		
@@ -97,14 +98,15 @@ public class MissionMenu : MonoBehaviour
 	//Test to make sure that the player is still within the distance of the UI trigger (in this case it's all-encapsulating)
 	public virtual void OnTriggerStay(Collider other)
 	{
-		// This is set by any collider, not only the player. It stays true until OnTriggerExit
-		// clears it.
+		// Only the player sets this. It stays true until OnTriggerExit clears it.
+		if (!other.CompareTag("Player")) return;
 		withinDistance = true;
 	}
 	
 	//Toggle off the GUI when the player leaves the trigger.
 	public virtual void OnTriggerExit(Collider other)
 	{
+		if (!other.CompareTag("Player")) return;
 		withinDistance = false;
 	}
 	

@@ -167,6 +167,7 @@ public class UpgradeMenu : MonoBehaviour
     /// </summary>
     public void OnTriggerEnter(Collider other)
     {
+        if (!other.CompareTag("Player")) return;
 
         this.InRevivalsMenu = false;
         this.InTraitsMenu = false;
@@ -179,11 +180,12 @@ public class UpgradeMenu : MonoBehaviour
     }
 
     /// <summary>
-    /// Runs each physics step while any collider overlaps the trigger. No tag is checked, so any
-    /// overlapping collider keeps the shop open.
+    /// Runs each physics step while the player overlaps the trigger; other colliders are
+    /// ignored.
     /// </summary>
     public void OnTriggerStay(Collider other)
     {
+        if (!other.CompareTag("Player")) return;
 
         this.withinDistance = true;
 
@@ -197,6 +199,7 @@ public class UpgradeMenu : MonoBehaviour
 	/// </summary>
 	public void OnTriggerExit(Collider other)
     {
+        if (!other.CompareTag("Player")) return;
         // weaponToSelect is the index of the equipped weapon. The checks below map 0 pistol, 1
         // rifle, 2 assault rifle, 3 gatling, 4 shotgun, 5 wave rifle. Index 6 has no branch here
         // or in OnGUI.

@@ -259,6 +259,7 @@ public class UpgradeStation : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider other)
 	{		
+		if (!other.CompareTag("Player")) return;
 		InRevivalsMenu = false;
 		InTraitsMenu = false;
 		InEquipmentMenu = false;
@@ -270,10 +271,11 @@ public class UpgradeStation : MonoBehaviour
 	
 	/// <summary>
 	/// Raised on every physics step while inside. Only OnTriggerExit lowers it, so the window stays
-	/// open until the collider is left.
+	/// open until the player leaves.
 	/// </summary>
 	public virtual void OnTriggerStay(Collider other)
 	{
+		if (!other.CompareTag("Player")) return;
 		withinDistance = true;
 	}
 	
@@ -283,6 +285,7 @@ public class UpgradeStation : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerExit(Collider other)
 	{
+		if (!other.CompareTag("Player")) return;
 		// weaponToSelect indexes the weapons as 0 pistol, 1 rifle, 2 assault rifle, 3 gatling, 4
 		// shotgun, 5 wave rifle, 6 sword, 7 alien gun. The rifle, shotgun and wave rifle use their
 		// own script types.

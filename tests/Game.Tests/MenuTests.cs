@@ -171,7 +171,7 @@ public class MenuTests : World
 	{
 		var zone = Make("Quit Zone", typeof(Collider), typeof(Menu_Quit));
 		zone.collider.isTrigger = true;
-		var player = Make("Player", typeof(Collider));
+		var player = Tagged("Player", "Player", typeof(Collider));
 		Host.Frame();
 		Assert.False(Shows("PRESS (E) TO QUIT GAME"));
 		Host.Touch(zone.collider, player.collider);
