@@ -34,11 +34,19 @@ public class BoardTests : Mission
 		Assert.True(Shows("CHALLENGES") && Shows("CREDITS: 2") && Shows("3/5"));
 		Assert.Equal(0, looks[2].sensitivityX);
 		Assert.False(Find<WeaponManager1>("WeaponManager").enabled);
+		var enemy = Tagged("Ghoul", "Enemy", typeof(Collider));
+		Host.Touch(board.collider, enemy.collider);
+		Host.Part(board.collider, enemy.collider);
+		Host.Frame();
+		Assert.True(Shows("CHALLENGES") && board.audio.isPlaying);
 
 		Host.Part(board.collider, body);
 		Host.Frame();
 		Assert.False(Shows("CHALLENGES"));
 		Assert.False(board.audio.isPlaying);
+		Host.Touch(board.collider, enemy.collider);
+		Host.Frame();
+		Assert.False(Shows("CHALLENGES"));
 		Freed(looks);
 	}
 
