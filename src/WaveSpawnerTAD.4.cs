@@ -700,8 +700,8 @@ public partial class WaveSpawnerTAD : UnityEngine.MonoBehaviour
 				{
 					case 0:
 						// Both tag lists are captured before the wait, so anything spawned during
-						// the half second is not killed and anything destroyed meanwhile is still
-						// in the array.
+						// the half second is not killed and anything destroyed meanwhile is
+						// skipped.
 						enemies = UnityEngine.GameObject.FindGameObjectsWithTag("Enemy");
 						orbs = UnityEngine.GameObject.FindGameObjectsWithTag("Enemyorb");
 						return Yield(2, new UnityEngine.WaitForSeconds(0.5f));
@@ -710,7 +710,7 @@ public partial class WaveSpawnerTAD : UnityEngine.MonoBehaviour
 						{
 							// The enemiesAlive test is read per object, so a counter that goes
 							// negative partway through stops the remaining kills.
-							if (owner.enemiesAlive >= 0)
+							if (owner.enemiesAlive >= 0 && enemies[enemyIndex] != null)
 							{
 								// Kill uses SendMessage with the default options, so each tagged
 								// object needs a receiver for it.
@@ -719,7 +719,7 @@ public partial class WaveSpawnerTAD : UnityEngine.MonoBehaviour
 						}
 						for (orbIndex = 0; orbIndex < UnityScript.Lang.Extensions.get_length(orbs); orbIndex++)
 						{
-							if (owner.enemiesAlive >= 0)
+							if (owner.enemiesAlive >= 0 && orbs[orbIndex] != null)
 							{
 								orbs[orbIndex].SendMessage("KillOrb", 1);
 							}
