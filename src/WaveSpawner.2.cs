@@ -139,10 +139,9 @@ public partial class WaveSpawner : MonoBehaviour {
             GameObject.Find("UpgradeUn-Available").light.enabled = false;
             GameObject.Find("UpgradeAvailable").light.enabled = true;
             GameObject.Find ("Upgrade Station").animation.Play ("UpgradeStation1Up");
-            // This block does not call SetAliveZero before starting WaveSix, unlike the
-            // neighbouring waves.
             PlayerPrefs.SetInt ("WaveNumber", 6);
             PlayerPrefs.SetInt ("WaveCompleted", PlayerPrefs.GetInt ("WaveCompleted")+1);
+            SetAliveZero();
             StartCoroutine(WaveSix());
             GameObject.Find ("WaveMedal").animation.Play ();
             StartCoroutine(MusicFade());

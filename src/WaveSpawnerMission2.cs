@@ -217,7 +217,7 @@ public partial class WaveSpawnerMission2 : UnityEngine.MonoBehaviour
             StartCoroutine_Auto(WaveFive());
             StartCoroutine_Auto(MusicFade());
         }
-        // This block does not call EnemyDetection or SetAliveZero.
+        // This block does not call EnemyDetection.
         if (wave5 == active && enemiesAlive <= 0 && wave5 == active)
         {
             UnityEngine.Debug.Log("Wave 5 Completed!");
@@ -231,6 +231,7 @@ public partial class WaveSpawnerMission2 : UnityEngine.MonoBehaviour
             UnityEngine.GameObject.Find("Upgrade Station Decoy").renderer.enabled = false;
             UnityEngine.PlayerPrefs.SetInt("WaveNumber", 6);
             UnityEngine.PlayerPrefs.SetInt("WaveCompleted", UnityEngine.PlayerPrefs.GetInt("WaveCompleted") + 1);
+            StartCoroutine_Auto(SetAliveZero());
             StartCoroutine_Auto(WaveSix());
             StartCoroutine_Auto(MusicFade());
         }
