@@ -298,9 +298,7 @@ public partial class WaveSpawner : MonoBehaviour {
 		yield return StartCoroutine("Countdown");
 		roundRunning = true;
 		GameObject.Find("UpgradeUn-Available").light.enabled = true;
-		// Wave five turns both upgrade lights on, unlike the other waves, which turn the available
-		// light off.
-		GameObject.Find("UpgradeAvailable").light.enabled = true;
+		GameObject.Find("UpgradeAvailable").light.enabled = false;
 		GameObject.Find("Upgrade Station").animation.Play("UpgradeStation1Down");
 		GameObject.Find("BonusText").animation.Play();
 		

@@ -283,9 +283,7 @@ public partial class WaveSpawner : MonoBehaviour {
         //----- RESERAT AV ROUND SAKER;
         roundRunning = true;
         GameObject.Find("UpgradeUn-Available").light.enabled = true;
-        // In wave ten both upgrade lights are switched on, unlike waves six to nine, which turn
-        // this one off.
-        GameObject.Find("UpgradeAvailable").light.enabled = true;//Light indicating we can upgrade.
+        GameObject.Find("UpgradeAvailable").light.enabled = false;//Light indicating we can upgrade.
         GameObject.Find("Upgrade Station").animation.Play("UpgradeStation1Down");
         GameObject.Find("BonusText").animation.Play();//Animation of the bonus text.
         waveText.animation.Play("WaveTextShrink");//Animation of the wave text shrinking.

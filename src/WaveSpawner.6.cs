@@ -322,8 +322,7 @@ public partial class WaveSpawner : MonoBehaviour
         roundRunning = true;
 
         GameObject.Find("UpgradeUn-Available").light.enabled = true;
-        // Unlike waves eleven to fourteen, this wave enables both upgrade lights.
-        GameObject.Find("UpgradeAvailable").light.enabled = true;
+        GameObject.Find("UpgradeAvailable").light.enabled = false;
         GameObject.Find("Upgrade Station").animation.Play("UpgradeStation1Down");
         // The bonus text plays only on this wave.
         GameObject.Find("BonusText").animation.Play();

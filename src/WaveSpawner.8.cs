@@ -237,7 +237,7 @@ public partial class WaveSpawner : MonoBehaviour {
 				roundRunning = true;
 				
 				GameObject.Find("UpgradeUn-Available").light.enabled = true;
-				GameObject.Find("UpgradeAvailable").light.enabled = true;
+				GameObject.Find("UpgradeAvailable").light.enabled = false;
 				
 				GameObject.Find("Upgrade Station").animation.Play("UpgradeStation1Down");
 				

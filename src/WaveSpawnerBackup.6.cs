@@ -143,7 +143,7 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				        // routine starts.
 				        Spawner.roundRunning = true;
 				        ((Behaviour) (GameObject.Find("UpgradeUn-Available")).light).enabled = true;
-				        ((Behaviour) (GameObject.Find("UpgradeAvailable")).light).enabled = true;
+				        ((Behaviour) (GameObject.Find("UpgradeAvailable")).light).enabled = false;
 				        GameObject.Find("Upgrade Station").animation.Play("UpgradeStation1Down");
 				        GameObject.Find("Upgrade Station Decoy").renderer.enabled = true;
 				        GameObject.Find("BonusText").animation.Play();

@@ -133,7 +133,7 @@ public partial class WaveSpawnerBackup : MonoBehaviour {
 					// running from the moment the station goes down.
 					spawner.roundRunning = true;
 					GameObject.Find("UpgradeUn-Available").light.enabled = true;
-					GameObject.Find("UpgradeAvailable").light.enabled = true;
+					GameObject.Find("UpgradeAvailable").light.enabled = false;
 					GameObject.Find("Upgrade Station").animation.Play("UpgradeStation1Down");
 					GameObject.Find("Upgrade Station Decoy").renderer.enabled = true;
 					GameObject.Find("BonusText").animation.Play();

@@ -167,7 +167,7 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 						// the wave flags stay as they were during the countdown.
 						owner.roundRunning = true;
 						GameObject.Find ("UpgradeUn-Available").light.enabled = true;
-						GameObject.Find ("UpgradeAvailable").light.enabled = true;
+						GameObject.Find ("UpgradeAvailable").light.enabled = false;
 						GameObject.Find ("Upgrade Station").animation.Play ("UpgradeStation1Down");
 						GameObject.Find ("Upgrade Station Decoy").renderer.enabled = true;
 						owner.waveText.GetComponent<TextMesh> ().text = "15";

@@ -292,7 +292,7 @@ public partial class WaveSpawnerMission2 : MonoBehaviour
 		GameObject.Find("UpgradeBeam").renderer.enabled = false; 
 		GameObject.Find("WaveBeginning").animation.Play();
 		GameObject. Find("UpgradeUn-Available").light.enabled = true;
-		GameObject. Find("UpgradeAvailable").light.enabled = true; 
+		GameObject. Find("UpgradeAvailable").light.enabled = false; 
 		GameObject.Find("Upgrade Station").animation.Play("UpgradeStation1Down");
 		GameObject. Find("Upgrade Station Decoy").renderer.enabled = true;
 		GameObject. Find("BonusText").animation.Play(); 

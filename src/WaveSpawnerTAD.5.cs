@@ -320,7 +320,7 @@ public partial class WaveSpawnerTAD : MonoBehaviour
                     case 2:
                         spawner.roundRunning = true;
                         ((Light)GameObject.Find("UpgradeUn-Available").light).enabled = true;
-                        ((Light)GameObject.Find("UpgradeAvailable").light).enabled = true;
+                        ((Light)GameObject.Find("UpgradeAvailable").light).enabled = false;
                         GameObject.Find("Upgrade Station").animation.Play("UpgradeStation1Down");
                         GameObject.Find("Upgrade Station Decoy").renderer.enabled = true;
                         // Plays the default clip on "BonusText". This happens only in this wave.

@@ -373,7 +373,7 @@ public partial class WaveSpawnerTAD : MonoBehaviour
 				case 2:
 					Spawner.roundRunning = true;
 					GameObject.Find("UpgradeUn-Available").light.enabled = true;
-					GameObject.Find("UpgradeAvailable").light.enabled = true;
+					GameObject.Find("UpgradeAvailable").light.enabled = false;
 					GameObject.Find("Upgrade Station").animation.Play("UpgradeStation1Down");
 					GameObject.Find("Upgrade Station Decoy").renderer.enabled = true;
 					((TextMesh)Spawner.waveText.GetComponent(typeof(TextMesh))).text = "15";
