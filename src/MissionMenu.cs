@@ -278,8 +278,8 @@ public class MissionMenu : MonoBehaviour
 		{
 			GameObject.Find("Error").audio.Play();
 			// Exactly one of the four keys holds 1, and they map to Wimpy, Recruit, Hero and Elite
-			// in order. If no button is clicked, no key is written, even though "Recruit" is
-			// shown.
+			// in order. DEPLOY writes them again from the shown difficulty, so the starting
+			// "Recruit" is stored too.
 			PlayerPrefs.SetInt("Easy", 1);
 			PlayerPrefs.SetInt("Medium", 0);
 			PlayerPrefs.SetInt("Hard", 0);
@@ -321,6 +321,10 @@ public class MissionMenu : MonoBehaviour
 			 if(GUI.Button(new Rect(0, 450, 700, 50), "DEPLOY")) 
 			{
 				GameObject.Find("Error").audio.Play();
+				PlayerPrefs.SetInt("Easy", difficulty == "Wimpy" ? 1 : 0);
+				PlayerPrefs.SetInt("Medium", difficulty == "Recruit" ? 1 : 0);
+				PlayerPrefs.SetInt("Hard", difficulty == "Hero" ? 1 : 0);
+				PlayerPrefs.SetInt("Expert", difficulty == "Elite" ? 1 : 0);
 				// Launch closes every window first, so the DEPLOY button is gone on the next GUI
 				// pass.
 				StartCoroutine(Launch());
