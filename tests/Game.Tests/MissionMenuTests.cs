@@ -88,6 +88,19 @@ public class MissionMenuTests : Mission
 		Assert.True(Shows("MISSION BRIEFING"));
 	}
 
+	[Theory]
+	[InlineData(typeof(MissionMenu), "I'M READY")]
+	[InlineData(typeof(MissionBriefingMenu), "> > >")]
+	public void DeployingWithoutAChoiceStoresTheShownRecruitOverAnEarlierElite(Type menu, string ready)
+	{
+		PlayerPrefs.SetInt("Expert", 1);
+		Pod(menu);
+		Click(ready);
+		Assert.True(Shows("DIFFICULTY SELECTED: Recruit"));
+		Click("DEPLOY");
+		Assert.Equal(new[] { 0, 1, 0, 0 }, Difficulty());
+	}
+
 	[Fact]
 	public void TheBriefingMenuNarratesItsPagesAndDeploysToTheRainScene()
 	{
