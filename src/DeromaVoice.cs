@@ -20,7 +20,7 @@ public class DeromaVoice : MonoBehaviour
 	
 	private bool showText = true;
 	
-	private Rect windowRect = new Rect(Screen.width / 2 - 350, Screen.height / 2 - 150, 700, 330);	
+	private Rect windowRect;	
 	
 	private bool withinDistance;
 	
@@ -40,6 +40,7 @@ public class DeromaVoice : MonoBehaviour
 	// Use this for initialization
 	public void Start()
 	{
+		windowRect = new Rect(Screen.width / 2 - 350, Screen.height / 2 - 150, 700, 330);
 		scene = GameObject.Find("Scene");
 		player = GameObject.FindWithTag("Player");
 	}	

@@ -26,10 +26,10 @@ public class HoloGramChallenges : MonoBehaviour
 	private bool showText = true;
 	
 	/// <summary>
-	/// 750x490 window centred on the screen size at load; it is not re-centred if the resolution
+	/// 750x490 window centred on the screen size at start; it is not re-centred if the resolution
 	/// changes.
 	/// </summary>
-	private Rect windowRect = new Rect(Screen.width / 2 - 375, Screen.height / 2 - 259, 750, 490);	
+	private Rect windowRect;	
 	
 	private bool withinDistance;
 	
@@ -45,6 +45,7 @@ public class HoloGramChallenges : MonoBehaviour
 	// Use this for initialization
 	public void Start()
 	{
+		windowRect = new Rect(Screen.width / 2 - 375, Screen.height / 2 - 259, 750, 490);
 		scene = GameObject.Find("Scene");
 		player = GameObject.FindWithTag("Player");
 		

@@ -26,13 +26,13 @@ public class MissionBriefingMenu  : MonoBehaviour {
 	string difficulty = "Recruit";	
 	bool showText = true;
 	/// <summary>
-	/// Each panel starts centred for the screen size when the component is created, e.g. 1280x720
+	/// Each panel starts centred for the screen size when the component starts, e.g. 1280x720
 	/// gives x = 640-350 = 290 and y = 360-250 = 110.
 	/// </summary>
-	private Rect windowRect = new Rect(Screen.width/2 - 350, Screen.height/2 - 250, 700, 500);		
-	private Rect windowRect1 = new Rect(Screen.width/2 - 350, Screen.height/2 - 250, 700, 500);
-	private Rect windowRect2 = new Rect(Screen.width/2 - 350, Screen.height/2 - 250, 700, 500);	
-	private Rect windowRect3 = new Rect(Screen.width/2 - 350, Screen.height/2 - 250, 700, 500);
+	private Rect windowRect;		
+	private Rect windowRect1;
+	private Rect windowRect2;	
+	private Rect windowRect3;
 	
 	private bool withinDistance = false;	
 	private GameObject scene;
@@ -58,6 +58,7 @@ public class MissionBriefingMenu  : MonoBehaviour {
 	
 	   
 	public void Start(){		
+		windowRect = windowRect1 = windowRect2 = windowRect3 = new Rect(Screen.width/2 - 350, Screen.height/2 - 250, 700, 500);
 		scene = GameObject.Find("Main Room");
 		player = GameObject.FindWithTag("Player");	
 		

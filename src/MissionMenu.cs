@@ -30,13 +30,13 @@ public class MissionMenu : MonoBehaviour
 	private string difficulty = "Recruit";					//Set the difficulty of the game
 	private bool showText = true;			
 	/// <summary>
-	/// Each window is 700 by 500 and centred on the screen size read when the component is created;
+	/// Each window is 700 by 500 and centred on the screen size read when the component starts;
 	/// on 1920 by 1080 that gives x 610 and y 290.
 	/// </summary>
-	private Rect windowRect = new Rect(Screen.width/2 - 350, Screen.height/2 - 250, 700, 500);
-	private Rect windowRect1 = new Rect(Screen.width/2 - 350, Screen.height/2 - 250, 700, 500);
-	private Rect windowRect2 = new Rect(Screen.width/2 - 350, Screen.height/2 - 250, 700, 500);
-	private Rect windowRect3 = new Rect(Screen.width/2 - 350, Screen.height/2 - 250, 700, 500);
+	private Rect windowRect;
+	private Rect windowRect1;
+	private Rect windowRect2;
+	private Rect windowRect3;
 	private bool withinDistance;
 	private GameObject scene;
 	//Mission Text Data (for easy setting and adding new messages)
@@ -70,6 +70,7 @@ public class MissionMenu : MonoBehaviour
 	
 	public virtual void Start()
 	{
+		windowRect = windowRect1 = windowRect2 = windowRect3 = new Rect(Screen.width/2 - 350, Screen.height/2 - 250, 700, 500);
 		// GameObject.Find and FindWithTag return null when nothing matches. They run once here, so
 		// objects created later are not picked up.
 		scene = GameObject.Find ("Main Room");

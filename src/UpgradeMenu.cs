@@ -133,10 +133,6 @@ public class UpgradeMenu : MonoBehaviour
     {
         
         this.showText = true;
-        // Centres a 750x490 window from the screen size read at construction. On a 1920x1080
-        // screen that gives x = 960 - 375 = 585 and y = 540 - 259 = 281. GUI.Window returns the
-        // rect each frame, so dragging moves it from this starting point.
-        this.windowRect = new Rect((float)(Screen.width / 2 - 375), (float)(Screen.height / 2 - 259), 750f, 490f);
         // Weapon 1 starts marked as selected, so its button does nothing until another weapon has
         // been chosen.
         this.weapon1Selected = true;
@@ -154,6 +150,10 @@ public class UpgradeMenu : MonoBehaviour
     /// </summary>
     public void Start()
     {
+        // Centres a 750x490 window from the screen size read at start. On a 1920x1080
+        // screen that gives x = 960 - 375 = 585 and y = 540 - 259 = 281. GUI.Window returns the
+        // rect each frame, so dragging moves it from this starting point.
+        this.windowRect = new Rect((float)(Screen.width / 2 - 375), (float)(Screen.height / 2 - 259), 750f, 490f);
 
         this.pauseObject = GameObject.Find("Main Camera");
 

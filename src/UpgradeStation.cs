@@ -15,10 +15,6 @@ public class UpgradeStation : MonoBehaviour
 	public UpgradeStation()
 	{
 		showText = true;
-		// Centres the 750 x 490 window using the screen size at construction time, so later
-		// resolution changes do not move it. On a 1280 x 720 screen this gives x = 640 - 375 = 265
-		// and y = 360 - 259 = 101.
-		windowRect = new Rect(Screen.width / 2 - 375, Screen.height / 2 - 259, 750, 490);
 		// The starting weapon counts as selected, so pressing its button at the start does nothing
 		// until another weapon has been chosen.
 		weapon1Selected = true;
@@ -250,6 +246,10 @@ public class UpgradeStation : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
+		// Centres the 750 x 490 window using the screen size at start, so later resolution
+		// changes do not move it. On a 1280 x 720 screen this gives x = 640 - 375 = 265 and
+		// y = 360 - 259 = 101.
+		windowRect = new Rect(Screen.width / 2 - 375, Screen.height / 2 - 259, 750, 490);
 		pauseObject = GameObject.Find("Main Camera");
 		player = GameObject.FindWithTag("Player");
 	}
