@@ -163,6 +163,8 @@ public class WaveSpawnerTests : Mission
 		Host.Frame();
 		Assert.Equal(1, PlayerPrefs.GetInt("RecruitSetCompleted"));
 		Assert.Equal("Difficulty Completed: Recruit", Text("WaveFinaleCombat"));
+		spawner.audio.clip = new AudioClip { length = 10 };
+		spawner.audio.Play();
 		Host.Run(19);
 		Assert.Equal("Credits", Application.loadedLevelName);
 		Assert.Equal(1, PlayerPrefs.GetInt("Mission1Completed"));
