@@ -58,6 +58,14 @@ public class WaveSpawnerMission2Tests : Mission
 		Host.Run(32);
 		Assert.True(spawner.wave6);
 		Assert.Equal(12, spawner.enemiesAlive);
+
+		Cleared(spawner, 6);
+		Func<int> soldiers = () => Count("Enemy6(Clone)") + Count("Enemy7(Clone)") + Count("Enemy9(Clone)");
+		int before = soldiers();
+		while (!spawner.wave7) Host.Frame();
+		Assert.Equal(15, spawner.enemiesAlive);
+		Host.Run(45);
+		Assert.Equal(13, soldiers() - before);
 	}
 
 	[Fact]
