@@ -111,10 +111,15 @@ public class RifleTests : Mission
 		Host.Press("Reload");
 		Host.Frame();
 		Assert.False(rifle.visorObject.GetComponent<VisorEquip>().canUseMask);
-		Host.Run(3.5f);
+		Host.Press("v");
+		Host.Run(1.2f);
+		Host.Press("Reload");
+		Host.Run(2.3f);
 		Assert.Equal("50", Text(GameObject.Find("BulletsText")));
 		Assert.Equal("4", Text(GameObject.Find("MagazineText")));
 		Assert.True(rifle.visorObject.GetComponent<VisorEquip>().canUseMask);
+		Host.Run(3.5f);
+		Assert.Equal("4", Text(GameObject.Find("MagazineText")));
 	}
 
 	[Fact]
