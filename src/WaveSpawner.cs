@@ -68,7 +68,7 @@ public partial class WaveSpawner : MonoBehaviour {
         Application.targetFrameRate = 300;
 		
     }
-#if false // WaveSpawner.4.cs holds the built Start, which does the same steps.
+#if false // WaveSpawner.FirstAndLastWaves.cs holds the built Start, which does the same steps.
     // Use this for initialization
     IEnumerator Start() {
         music = GameObject.Find("Music");

@@ -5,7 +5,7 @@ using System.Collections;
 
 public partial class WaveSpawnerTAD : MonoBehaviour
 {
-#if false // The WaveSpawnerTAD.3.cs versions of these two spawners are built.
+#if false // The WaveSpawnerTAD.WavesOneToFourteen.cs versions of these two spawners are built.
 	public IEnumerator EnemySpawnWaveEight(){
 		// amountEnemies is re-read on every pass, so a later wave that overwrites it changes how
 		// many enemies this loop still spawns.
@@ -85,7 +85,7 @@ public partial class WaveSpawnerTAD : MonoBehaviour
 		StartCoroutine(CrawlerSpawnWaveEight());
 	}
 	
-#if false // The WaveSpawnerTAD.3.cs versions of these two spawners are built.
+#if false // The WaveSpawnerTAD.WavesOneToFourteen.cs versions of these two spawners are built.
 	public IEnumerator EnemySpawnWaveNine(){
 		for ( int i = 0; i < amountEnemies; i++)
 		{
@@ -228,7 +228,7 @@ public partial class WaveSpawnerTAD : MonoBehaviour
 		StartCoroutine(CrawlerSpawnWaveEleven());
 	}
 	
-#if false // The WaveSpawnerTAD.3.cs versions of these two spawners are built.
+#if false // The WaveSpawnerTAD.WavesOneToFourteen.cs versions of these two spawners are built.
 	public IEnumerator EnemySpawnWaveEleven(){
 		for ( int i = 0; i < amountEnemies; i++)
 		{
@@ -296,7 +296,7 @@ public partial class WaveSpawnerTAD : MonoBehaviour
 		StartCoroutine(CrawlerSpawnWaveTwelve());
 	}
 	
-#if false // The WaveSpawnerTAD.3.cs versions of these two spawners are built.
+#if false // The WaveSpawnerTAD.WavesOneToFourteen.cs versions of these two spawners are built.
 	public IEnumerator EnemySpawnWaveTwelve(){
 		for ( int i = 0; i < amountEnemies; i++)
 		{

@@ -75,7 +75,7 @@ GameObject.Find ("SkipCountdownText").renderer.enabled = true;
 }
 
 //------------------------------ROUND ONE------------------------
-#if false // The WaveSpawner.4.cs version of WaveOne is built; this one calls spawners that exist nowhere.
+#if false // The WaveSpawner.FirstAndLastWaves.cs version of WaveOne is built; this one calls spawners that exist nowhere.
 public IEnumerator WaveOne() {
 //Writing Text	
 yield return StartCoroutine( NewEnemy() );
@@ -242,7 +242,7 @@ GameObject.Find("TextClick").audio.Play();
 }
 
 //------------------------------ROUND TWO------------------------
-#if false // The WaveSpawner.4.cs versions of WaveTwo to WaveFive are built; these call spawners that exist nowhere.
+#if false // The WaveSpawner.FirstAndLastWaves.cs versions of WaveTwo to WaveFive are built; these call spawners that exist nowhere.
 public IEnumerator WaveTwo() {
 //Countdown
 yield return StartCoroutine( "CountdownUpgrade" );
@@ -830,7 +830,7 @@ GameObject.Find("UpgradeStationMarker").guiTexture.enabled = false;
 }
 
 //------------------------------ROUND FIFTEEN------------------------
-#if false // The boss WaveFifteen of WaveSpawner.6.cs is built; this version calls spawners that exist nowhere.
+#if false // The boss WaveFifteen of WaveSpawner.WavesElevenToFifteen.cs is built; this version calls spawners that exist nowhere.
 public IEnumerator WaveFifteen() {
 //Countdown
 yield return StartCoroutine( "Countdown" );

@@ -135,7 +135,7 @@ public partial class WaveSpawnerMission2 : MonoBehaviour
 		StartCoroutine(CrawlerSpawnWaveThirteen());
 	}
 
-#if false // The WaveSpawnerMission2.4.cs versions of the wave-thirteen spawners are built.
+#if false // The WaveSpawnerMission2.WavesTwelveToFifteen.cs versions of the wave-thirteen spawners are built.
 	IEnumerator EnemySpawnWaveThirteen()
 	{
 		// The bound is read again on every pass, so changing amountEnemies mid-wave changes how
