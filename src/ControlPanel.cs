@@ -55,7 +55,7 @@ public class ControlPanel : MonoBehaviour
 				{
 						// The label is placed by screen fraction: on 1000x700, x = 1000 - 1000/1.7
 						// ≈ 412 and y = 700 - 700/1.4 = 200.
-						GUI.Label(new Rect((float)Screen.width - (float)Screen.width / 1.7F, (float)Screen.height - (float)Screen.height / 1.4F, (float)800, (float)100), "Press key E to Use");
+						GUI.Label(new Rect((float)Screen.width - (float)Screen.width / 1.7F, (float)Screen.height - (float)Screen.height / 1.4F, 800f, 100f), "Press key E to Use");
 				}
 		}
 

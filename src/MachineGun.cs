@@ -92,31 +92,31 @@ public class HologramCycler : MonoBehaviour
 			hologun3.renderer.enabled = false;
 			hologun4.renderer.enabled = false;
 			hologun5.renderer.enabled = false;
-			yield return new WaitForSeconds((float)4);
+			yield return new WaitForSeconds(4f);
 			hologun1.renderer.enabled = false;
 			hologun2.renderer.enabled = true;
 			hologun3.renderer.enabled = false;
 			hologun4.renderer.enabled = false;
 			hologun5.renderer.enabled = false;
-			yield return new WaitForSeconds((float)4);
+			yield return new WaitForSeconds(4f);
 			hologun1.renderer.enabled = false;
 			hologun2.renderer.enabled = false;
 			hologun3.renderer.enabled = true;
 			hologun4.renderer.enabled = false;
 			hologun5.renderer.enabled = false;
-			yield return new WaitForSeconds((float)4);
+			yield return new WaitForSeconds(4f);
 			hologun1.renderer.enabled = false;
 			hologun2.renderer.enabled = false;
 			hologun3.renderer.enabled = false;
 			hologun4.renderer.enabled = true;
 			hologun5.renderer.enabled = false;
-			yield return new WaitForSeconds((float)4);
+			yield return new WaitForSeconds(4f);
 			hologun1.renderer.enabled = false;
 			hologun2.renderer.enabled = false;
 			hologun3.renderer.enabled = false;
 			hologun4.renderer.enabled = false;
 			hologun5.renderer.enabled = true;
-			yield return new WaitForSeconds((float)4);
+			yield return new WaitForSeconds(4f);
 			// Adds one extra frame before the cycle restarts at hologun1.
 			yield return null;
 		}

@@ -400,7 +400,7 @@ public class UpgradeMenu : MonoBehaviour
         // The four 187.5-wide tabs tile the 750-wide window: Weapons at 0, Traits at 187.5,
         // Equipment at 375 and Revivals at 562.5. Each tab clears every other section flag, so
         // only one tab's content is drawn at a time.
-        if (GUI.Button(new Rect(562.6f, (float)0, (float)187.5f, (float)30), "Revivals"))
+        if (GUI.Button(new Rect(562.6f, 0f, 187.5f, 30f), "Revivals"))
         {
             this.InRevivalsMenu = true;
             this.InTraitsMenu = false;
@@ -409,7 +409,7 @@ public class UpgradeMenu : MonoBehaviour
             this.InWeaponsMenu = false;
 
         }
-        if (GUI.Button(new Rect(187.5f, (float)0, 187.5f, 30f), "Traits"))
+        if (GUI.Button(new Rect(187.5f, 0f, 187.5f, 30f), "Traits"))
         {
             this.InRevivalsMenu = false;
             this.InTraitsMenu = true;
@@ -420,7 +420,7 @@ public class UpgradeMenu : MonoBehaviour
         }
         // Equipment is the only tab that sets two flags. The ammunition list and the gear panel
         // are separate blocks that are drawn together.
-        if (GUI.Button(new Rect((float)375, (float)0, (float)187.5f, (float)30), "Equipment"))
+        if (GUI.Button(new Rect(375f, 0f, 187.5f, 30f), "Equipment"))
         {
             this.InRevivalsMenu = false;
             this.InTraitsMenu = false;
@@ -429,7 +429,7 @@ public class UpgradeMenu : MonoBehaviour
             this.InWeaponsMenu = false;
             
         }
-        if (GUI.Button(new Rect((float)0f, (float)0f, (float)187.5f, (float)30f), "Weapons"))
+        if (GUI.Button(new Rect(0f, 0f, 187.5f, 30f), "Weapons"))
         {
             this.InRevivalsMenu = false;
             this.InTraitsMenu = false;
@@ -451,25 +451,25 @@ public class UpgradeMenu : MonoBehaviour
             GUI.Label(new Rect(580.0f, 455.0f, 400f, 380f), "CREDITS");
 
             //25
-            GUI.Label(new Rect((float)34, (float)47, (float)700, (float)400), "+25");
-            GUI.Label(new Rect((float)20, (float)65, (float)700, (float)400), "HEALTH");
+            GUI.Label(new Rect(34f, 47f, 700f, 400f), "+25");
+            GUI.Label(new Rect(20f, 65f, 700f, 400f), "HEALTH");
             //50
-            GUI.Label(new Rect((float)34, (float)162, (float)700, (float)400), "+50");
-            GUI.Label(new Rect((float)20, (float)180, (float)700, (float)400), "HEALTH");
+            GUI.Label(new Rect(34f, 162f, 700f, 400f), "+50");
+            GUI.Label(new Rect(20f, 180f, 700f, 400f), "HEALTH");
 
-            GUI.Label(new Rect((float)181, (float)47, (float)700, (float)400), "FULL");
-            GUI.Label(new Rect((float)165, (float)65, (float)700, (float)400), "REVIVE");
+            GUI.Label(new Rect(181f, 47f, 700f, 400f), "FULL");
+            GUI.Label(new Rect(165f, 65f, 700f, 400f), "REVIVE");
 
-            GUI.Label(new Rect((float)93, (float)110, (float)700, (float)400), "25$");
-            GUI.Label(new Rect((float)93, (float)228, (float)700, (float)400), "30$");
-            GUI.Label(new Rect((float)243, (float)110, (float)700, (float)400), "50$");
+            GUI.Label(new Rect(93f, 110f, 700f, 400f), "25$");
+            GUI.Label(new Rect(93f, 228f, 700f, 400f), "30$");
+            GUI.Label(new Rect(243f, 110f, 700f, 400f), "50$");
 
 
             //25
-            GUI.DrawTexture(new Rect((float)20, (float)85, (float)70, (float)70), this.medic1Texture);
+            GUI.DrawTexture(new Rect(20f, 85f, 70f, 70f), this.medic1Texture);
             // The texture is drawn first and an empty button is laid over the same rect. The
             // picture acts as the button face, and the click comes from the transparent button.
-            if (GUI.Button(new Rect((float)20, (float)85, (float)70, (float)70), string.Empty))
+            if (GUI.Button(new Rect(20f, 85f, 70f, 70f), string.Empty))
             {
                 // Nothing happens at full health, not even the sound.
                 if (playerScript.hitPoints < playerScript.maxHitPoints)
@@ -489,7 +489,7 @@ public class UpgradeMenu : MonoBehaviour
 
             //50
             GUI.DrawTexture(new Rect(20.0f, 200f, 70f, 70f), this.medic2Texture);
-            if (GUI.Button(new Rect((float)20, (float)200, (float)70, (float)70), string.Empty))
+            if (GUI.Button(new Rect(20f, 200f, 70f, 70f), string.Empty))
             {
                 // Same rule as the +25 refill. At 60 of 100, +50 gives 110, which is clamped to
                 // 100.
@@ -505,8 +505,8 @@ public class UpgradeMenu : MonoBehaviour
 
             }
 
-            GUI.DrawTexture(new Rect((float)170, 85.0f, 70f, 70f), this.medic3Texture);
-            if (GUI.Button(new Rect((float)170, (float)85, (float)70, (float)70), string.Empty))
+            GUI.DrawTexture(new Rect(170f, 85.0f, 70f, 70f), this.medic3Texture);
+            if (GUI.Button(new Rect(170f, 85f, 70f, 70f), string.Empty))
             {
                 if (playerScript.hitPoints < playerScript.maxHitPoints)
                 {
@@ -529,14 +529,14 @@ public class UpgradeMenu : MonoBehaviour
             GUI.Label(new Rect(20.0f, 455.0f, 400f, 380f), "MOVE AWAY TO CLOSE WINDOW");
             GUI.Label(new Rect(580.0f, 455.0f, 400f, 380f), "CREDITS");
 
-            GUI.Label(new Rect((float)16, (float)47, (float)700, (float)400), "DAMAGE");
-            GUI.Label(new Rect((float)5, (float)65, (float)700, (float)400), "INCREASE");
+            GUI.Label(new Rect(16f, 47f, 700f, 400f), "DAMAGE");
+            GUI.Label(new Rect(5f, 65f, 700f, 400f), "INCREASE");
 
-            GUI.Label(new Rect((float)170, (float)47, (float)700, (float)400), "SPEED");
-            GUI.Label(new Rect((float)152, (float)65, (float)700, (float)400), "INCREASE");
+            GUI.Label(new Rect(170f, 47f, 700f, 400f), "SPEED");
+            GUI.Label(new Rect(152f, 65f, 700f, 400f), "INCREASE");
 
-            GUI.Label(new Rect((float)287, (float)47, (float)700, (float)400), "MAX HEALTH");
-            GUI.Label(new Rect((float)302, (float)65, (float)700, (float)400), "INCREASE");
+            GUI.Label(new Rect(287f, 47f, 700f, 400f), "MAX HEALTH");
+            GUI.Label(new Rect(302f, 65f, 700f, 400f), "INCREASE");
 
             // Damage has tiers 0-8 buyable and 9 as the cap. While the level is below 9 the stored
             // DamagePrice is shown, otherwise "MAX". Before the first purchase DamagePrice is
@@ -544,11 +544,11 @@ public class UpgradeMenu : MonoBehaviour
             if (PlayerPrefs.GetInt("damageLevel") < 9)
             {
 
-                GUI.Label(new Rect((float)93, (float)110, (float)700, (float)400), PlayerPrefs.GetInt("DamagePrice") + "$");
+                GUI.Label(new Rect(93f, 110f, 700f, 400f), PlayerPrefs.GetInt("DamagePrice") + "$");
             }
             else
             {
-                GUI.Label(new Rect((float)93, (float)110, (float)100, (float)50), "MAX");
+                GUI.Label(new Rect(93f, 110f, 100f, 50f), "MAX");
             }
 
             // Speed caps at level 4. SpeedPrice behaves like DamagePrice, and at level 0 it is
@@ -556,26 +556,26 @@ public class UpgradeMenu : MonoBehaviour
             if (PlayerPrefs.GetInt("speedLevel") < 4)
             {
 
-                GUI.Label(new Rect((float)245, (float)110, (float)700, (float)400), PlayerPrefs.GetInt("SpeedPrice") + "$");
+                GUI.Label(new Rect(245f, 110f, 700f, 400f), PlayerPrefs.GetInt("SpeedPrice") + "$");
             }
             else
             {
-                GUI.Label(new Rect((float)245, (float)110, (float)100, (float)50), "MAX");
+                GUI.Label(new Rect(245f, 110f, 100f, 50f), "MAX");
             }
 
             // Health caps at level 4. HealthPrice behaves like DamagePrice, and at level 0 it is
             // unset, so "0$" is shown although tier 0 costs 200.
             if (PlayerPrefs.GetInt("healthLevel") < 4)
             {
-                GUI.Label(new Rect((float)397, (float)110, (float)700, (float)400), PlayerPrefs.GetInt("HealthPrice") + "$");
+                GUI.Label(new Rect(397f, 110f, 700f, 400f), PlayerPrefs.GetInt("HealthPrice") + "$");
             }
             else
             {
-                GUI.Label(new Rect((float)397, (float)110, (float)100, (float)50), "MAX");
+                GUI.Label(new Rect(397f, 110f, 100f, 50f), "MAX");
             }
 
 
-            GUI.DrawTexture(new Rect((float)20, (float)85, (float)70, (float)70), this.damage1Texture);
+            GUI.DrawTexture(new Rect(20f, 85f, 70f, 70f), this.damage1Texture);
             GUI.DrawTexture(new Rect(170.0f, 85.0f, 70f, 70f), this.speed1Texture);
             GUI.DrawTexture(new Rect(320.0f, 85.0f, 70f, 70f), this.health1Texture);
 
@@ -829,24 +829,24 @@ public class UpgradeMenu : MonoBehaviour
             this.scrollPosition = GUI.BeginScrollView(new Rect(35.0f, 84.0f, 224.0f, 358.0f), this.scrollPosition, new Rect(0.0f, 15.0f, 100.0f, 950.0f));
           
 
-            GUI.Label(new Rect((float)30, (float)35, (float)700, (float)400), "HAND CANNON");
-            GUI.Label(new Rect((float)30, (float)190, (float)700, (float)400), "LIGHT RIFLE");
-            GUI.Label(new Rect((float)30, (float)345, (float)700, (float)400), "ASSAULT RIFLE");
-            GUI.Label(new Rect((float)30, (float)500, (float)700, (float)400), "THE ABOLISHER");
-            GUI.Label(new Rect((float)30, (float)655, (float)700, (float)400), "PULSER");
-            GUI.Label(new Rect((float)30, (float)810, (float)700, (float)400), "WAVE BLASTER");
+            GUI.Label(new Rect(30f, 35f, 700f, 400f), "HAND CANNON");
+            GUI.Label(new Rect(30f, 190f, 700f, 400f), "LIGHT RIFLE");
+            GUI.Label(new Rect(30f, 345f, 700f, 400f), "ASSAULT RIFLE");
+            GUI.Label(new Rect(30f, 500f, 700f, 400f), "THE ABOLISHER");
+            GUI.Label(new Rect(30f, 655f, 700f, 400f), "PULSER");
+            GUI.Label(new Rect(30f, 810f, 700f, 400f), "WAVE BLASTER");
 
 
             // The price labels are placed by y, not by order in the code. The 40$ at y 470 belongs
             // to the assault rifle pack and the one at 315 to the light rifle.
-            GUI.Label(new Rect((float)30, (float)160, (float)700, (float)400), "25$");
+            GUI.Label(new Rect(30f, 160f, 700f, 400f), "25$");
 
-            GUI.Label(new Rect((float)30, (float)470, (float)700, (float)400), "40$");
-            GUI.Label(new Rect((float)30, (float)315, (float)700, (float)400), "40$");
-            GUI.Label(new Rect((float)30, (float)625, (float)700, (float)400), "50$");
+            GUI.Label(new Rect(30f, 470f, 700f, 400f), "40$");
+            GUI.Label(new Rect(30f, 315f, 700f, 400f), "40$");
+            GUI.Label(new Rect(30f, 625f, 700f, 400f), "50$");
 
-            GUI.Label(new Rect((float)30, (float)780, (float)700, (float)400), "40$");
-            GUI.Label(new Rect((float)30, (float)935, (float)700, (float)400), "50$");
+            GUI.Label(new Rect(30f, 780f, 700f, 400f), "40$");
+            GUI.Label(new Rect(30f, 935f, 700f, 400f), "50$");
 
 
             GUI.DrawTexture(new Rect(25.0f, 55.0f, 100f, 100f), ammo1Texture);
@@ -938,62 +938,62 @@ public class UpgradeMenu : MonoBehaviour
         if (this.InEquipmentSubMenu == flag9)
         {
 
-            GUI.DrawTexture(new Rect((float)285, (float)80, (float)430, (float)365), frame);
+            GUI.DrawTexture(new Rect(285f, 80f, 430f, 365f), frame);
             // The content is 700 high in a 360-high view. Grenades, traps and the divider extend
             // to about y 510.
             this.scrollPosition2 = GUI.BeginScrollView(new Rect(35.0f, 84.0f, 678.0f, 360.0f), this.scrollPosition2, new Rect(0.0f, 15.0f, 100.0f, 700.0f));
-            GUI.Label(new Rect((float)280, (float)160, (float)75, (float)50), "50$");
-            GUI.Label(new Rect((float)283, (float)35, (float)100, (float)50), "GRENADE");
-            GUI.Label(new Rect((float)480, (float)160, (float)700, (float)400), "75$");
-            GUI.Label(new Rect((float)465, (float)35, (float)150, (float)50), "GRENADE +2");
-            GUI.Label(new Rect((float)280, (float)315, (float)700, (float)400), "200$");
-            GUI.Label(new Rect((float)283, (float)190, (float)175, (float)50), "PULSE GRENADE");
-            GUI.Label(new Rect((float)480, (float)315, (float)700, (float)400), "150$");
-            GUI.Label(new Rect((float)483, (float)190, (float)175, (float)50), "TIME GRENADE");
-            GUI.Label(new Rect((float)280, (float)510, (float)700, (float)400), "50$");
-            GUI.Label(new Rect((float)273, (float)385, (float)175, (float)50), "FIRE TRAP");
-            GUI.Label(new Rect((float)480, (float)510, (float)700, (float)400), "65$");
-            GUI.Label(new Rect((float)427, (float)385, (float)175, (float)50), "ELECTRIC TRAP");
+            GUI.Label(new Rect(280f, 160f, 75f, 50f), "50$");
+            GUI.Label(new Rect(283f, 35f, 100f, 50f), "GRENADE");
+            GUI.Label(new Rect(480f, 160f, 700f, 400f), "75$");
+            GUI.Label(new Rect(465f, 35f, 150f, 50f), "GRENADE +2");
+            GUI.Label(new Rect(280f, 315f, 700f, 400f), "200$");
+            GUI.Label(new Rect(283f, 190f, 175f, 50f), "PULSE GRENADE");
+            GUI.Label(new Rect(480f, 315f, 700f, 400f), "150$");
+            GUI.Label(new Rect(483f, 190f, 175f, 50f), "TIME GRENADE");
+            GUI.Label(new Rect(280f, 510f, 700f, 400f), "50$");
+            GUI.Label(new Rect(273f, 385f, 175f, 50f), "FIRE TRAP");
+            GUI.Label(new Rect(480f, 510f, 700f, 400f), "65$");
+            GUI.Label(new Rect(427f, 385f, 175f, 50f), "ELECTRIC TRAP");
 
 
 
-            GUI.DrawTexture(new Rect((float)280, (float)55, (float)100, (float)100), this.grenade1Texture);
+            GUI.DrawTexture(new Rect(280f, 55f, 100f, 100f), this.grenade1Texture);
             // Standard grenade: +1 to the saved "Grenades" count per click. TotalCash is not
             // touched.
-            if (GUI.Button(new Rect((float)280, (float)55, (float)100, (float)100), string.Empty))
+            if (GUI.Button(new Rect(280f, 55f, 100f, 100f), string.Empty))
             {
                 PlayerPrefs.SetInt("Grenades", PlayerPrefs.GetInt("Grenades") + 1);
                 GameObject.Find("ChaChing").audio.Play();
             }
-            GUI.DrawTexture(new Rect((float)280, (float)210, (float)100, (float)100), this.grenade2Texture);
-            if (GUI.Button(new Rect((float)280, (float)210, (float)100, (float)100), string.Empty))
+            GUI.DrawTexture(new Rect(280f, 210f, 100f, 100f), this.grenade2Texture);
+            if (GUI.Button(new Rect(280f, 210f, 100f, 100f), string.Empty))
             {
                 PlayerPrefs.SetInt("GrenadesPulse", PlayerPrefs.GetInt("GrenadesPulse") + 1);
                 GameObject.Find("ChaChing").audio.Play();
             }
             // The texture order is swapped here. grenade4Texture is the time grenade and
             // grenade3Texture the +2 pack.
-            GUI.DrawTexture(new Rect((float)480, (float)210, (float)100, (float)100), this.grenade4Texture);
-            if (GUI.Button(new Rect((float)480, (float)210, (float)100, (float)100), string.Empty))
+            GUI.DrawTexture(new Rect(480f, 210f, 100f, 100f), this.grenade4Texture);
+            if (GUI.Button(new Rect(480f, 210f, 100f, 100f), string.Empty))
             {
                 PlayerPrefs.SetInt("GrenadesTime", PlayerPrefs.GetInt("GrenadesTime") + 1);
                 GameObject.Find("ChaChing").audio.Play();
             }
-            GUI.DrawTexture(new Rect((float)480, (float)55, (float)100, (float)100), this.grenade3Texture);
+            GUI.DrawTexture(new Rect(480f, 55f, 100f, 100f), this.grenade3Texture);
             // The +2 pack adds two to the same "Grenades" key as the single grenade.
-            if (GUI.Button(new Rect((float)480, (float)55, (float)100, (float)100), string.Empty))
+            if (GUI.Button(new Rect(480f, 55f, 100f, 100f), string.Empty))
             {
                 PlayerPrefs.SetInt("Grenades", PlayerPrefs.GetInt("Grenades") + 2);
                 GameObject.Find("ChaChing").audio.Play();
             }
-            GUI.DrawTexture(new Rect((float)280, (float)405, (float)100, (float)100), this.trap1Texture);
+            GUI.DrawTexture(new Rect(280f, 405f, 100f, 100f), this.trap1Texture);
             // The lock overlay shows while UnlockPoints is below 5. The purchase check below uses
             // the same threshold of 5.
             if (PlayerPrefs.GetInt("UnlockPoints") < 5)
             {
-                GUI.DrawTexture(new Rect((float)290, (float)415, (float)80, (float)80), this.lockTexture);
+                GUI.DrawTexture(new Rect(290f, 415f, 80f, 80f), this.lockTexture);
             }
-            if (GUI.Button(new Rect((float)280, (float)405, (float)100, (float)100), string.Empty))
+            if (GUI.Button(new Rect(280f, 405f, 100f, 100f), string.Empty))
             {
 
 
@@ -1007,9 +1007,9 @@ public class UpgradeMenu : MonoBehaviour
 
                 }
             }
-            GUI.DrawTexture(new Rect((float)460, (float)405, (float)100, (float)100), this.trap2Texture);
+            GUI.DrawTexture(new Rect(460f, 405f, 100f, 100f), this.trap2Texture);
             // Electric trap: +1 "MineOne" per click, with no unlock or cash check.
-            if (GUI.Button(new Rect((float)460, (float)405, (float)100, (float)100), string.Empty))
+            if (GUI.Button(new Rect(460f, 405f, 100f, 100f), string.Empty))
             {
                 PlayerPrefs.SetInt("MineOne", PlayerPrefs.GetInt("MineOne") + 1);
                 GameObject.Find("ChaChing").audio.Play();
@@ -1017,8 +1017,8 @@ public class UpgradeMenu : MonoBehaviour
             }
 
 
-            GUI.Label(new Rect((float)270, (float)327, (float)400, (float)100), "___________________________");
-            GUI.Label(new Rect((float)430, (float)355, (float)700, (float)400), "TRAPS");
+            GUI.Label(new Rect(270f, 327f, 400f, 100f), "___________________________");
+            GUI.Label(new Rect(430f, 355f, 700f, 400f), "TRAPS");
 
             // Closes the gear scroll view. It must pair with the BeginScrollView at the top of
             // this block.
@@ -1040,22 +1040,22 @@ public class UpgradeMenu : MonoBehaviour
 			// lies beyond the scrollable range.
 			this.scrollPosition3 = GUI.BeginScrollView(new Rect(35.0f, 70.0f, 650.0f, 368.0f), this.scrollPosition3, new Rect(0.0f, 15.0f, 100.0f, 995.0f));
 
-            GUI.Label(new Rect((float)30, (float)20, (float)700, (float)400), "WEAPONS STORE");
+            GUI.Label(new Rect(30f, 20f, 700f, 400f), "WEAPONS STORE");
 
 
         
-            GUI.Label(new Rect((float)30, (float)55, (float)700, (float)400), "HAND CANNON");
-            GUI.Label(new Rect((float)30, (float)215, (float)700, (float)400), "LIGHT RIFLE");
-            GUI.Label(new Rect((float)30, (float)375, (float)700, (float)400), "ASSULT RIFLE");
-            GUI.Label(new Rect((float)30, (float)535, (float)700, (float)400), "THE ABOLISHER");
-            GUI.Label(new Rect((float)30, (float)695, (float)700, (float)400), "PULSER");
-            GUI.Label(new Rect((float)30, (float)855, (float)700, (float)400), "WAVE BLASTER");
-            GUI.Label(new Rect((float)30, (float)1015, (float)700, (float)400), "SASHA");
+            GUI.Label(new Rect(30f, 55f, 700f, 400f), "HAND CANNON");
+            GUI.Label(new Rect(30f, 215f, 700f, 400f), "LIGHT RIFLE");
+            GUI.Label(new Rect(30f, 375f, 700f, 400f), "ASSULT RIFLE");
+            GUI.Label(new Rect(30f, 535f, 700f, 400f), "THE ABOLISHER");
+            GUI.Label(new Rect(30f, 695f, 700f, 400f), "PULSER");
+            GUI.Label(new Rect(30f, 855f, 700f, 400f), "WAVE BLASTER");
+            GUI.Label(new Rect(30f, 1015f, 700f, 400f), "SASHA");
 
 
             // Price labels read the same bought flags that the buttons set. didUserBuyAlready1 to
             // 6 pair with cards 2 to 7, so each flag sits one number below its card.
-            GUI.Label(new Rect((float)30, (float)180, (float)700, (float)400), "0$");
+            GUI.Label(new Rect(30f, 180f, 700f, 400f), "0$");
 
             if(didUserBuyAlready1 == false)
             GUI.Label(new Rect(30f, 340f, 700f, 400f), "200$");
@@ -1076,9 +1076,9 @@ public class UpgradeMenu : MonoBehaviour
 
 
             if(didUserBuyAlready4 == false)
-            GUI.Label(new Rect((float)30, (float)820, (float)820, (float)400), "300$");
+            GUI.Label(new Rect(30f, 820f, 820f, 400f), "300$");
             else
-            GUI.Label(new Rect((float)30, (float)820, (float)820, (float)400), "PURCHASED");
+            GUI.Label(new Rect(30f, 820f, 820f, 400f), "PURCHASED");
 
 
             if(didUserBuyAlready5 == false)
@@ -1093,250 +1093,250 @@ public class UpgradeMenu : MonoBehaviour
             GUI.Label(new Rect(30f, 1140f, 700f, 400f), "PURCHASED");
 
 
-            GUI.Label(new Rect((float)240, (float)85, (float)700, (float)400), "DAMAGE");
-            GUI.Label(new Rect((float)240, (float)115, (float)700, (float)400), "ACCURACY");
-            GUI.Label(new Rect((float)240, (float)145, (float)700, (float)400), "FIRE RATE");
+            GUI.Label(new Rect(240f, 85f, 700f, 400f), "DAMAGE");
+            GUI.Label(new Rect(240f, 115f, 700f, 400f), "ACCURACY");
+            GUI.Label(new Rect(240f, 145f, 700f, 400f), "FIRE RATE");
 
 
-            GUI.Label(new Rect((float)240, (float)245, (float)700, (float)400), "DAMAGE");
-            GUI.Label(new Rect((float)240, (float)275, (float)700, (float)400), "ACCURACY");
-            GUI.Label(new Rect((float)240, (float)305, (float)700, (float)400), "FIRE RATE");
+            GUI.Label(new Rect(240f, 245f, 700f, 400f), "DAMAGE");
+            GUI.Label(new Rect(240f, 275f, 700f, 400f), "ACCURACY");
+            GUI.Label(new Rect(240f, 305f, 700f, 400f), "FIRE RATE");
 
 
-            GUI.Label(new Rect((float)240, (float)405, (float)700, (float)400), "DAMAGE");
-            GUI.Label(new Rect((float)240, (float)435, (float)700, (float)400), "ACCURACY");
-            GUI.Label(new Rect((float)240, (float)465, (float)700, (float)400), "FIRE RATE");
+            GUI.Label(new Rect(240f, 405f, 700f, 400f), "DAMAGE");
+            GUI.Label(new Rect(240f, 435f, 700f, 400f), "ACCURACY");
+            GUI.Label(new Rect(240f, 465f, 700f, 400f), "FIRE RATE");
 
 
 
-            GUI.Label(new Rect((float)240, (float)565, (float)700, (float)400), "DAMAGE");
-            GUI.Label(new Rect((float)240, (float)595, (float)700, (float)400), "ACCURACY");
-            GUI.Label(new Rect((float)240, (float)625, (float)700, (float)400), "FIRE RATE");
+            GUI.Label(new Rect(240f, 565f, 700f, 400f), "DAMAGE");
+            GUI.Label(new Rect(240f, 595f, 700f, 400f), "ACCURACY");
+            GUI.Label(new Rect(240f, 625f, 700f, 400f), "FIRE RATE");
 
             
 
-            GUI.Label(new Rect((float)240, (float)725, (float)700, (float)400), "DAMAGE");
-            GUI.Label(new Rect((float)240, (float)755, (float)700, (float)400), "ACCURACY");
-            GUI.Label(new Rect((float)240, (float)785, (float)700, (float)400), "FIRE RATE");
+            GUI.Label(new Rect(240f, 725f, 700f, 400f), "DAMAGE");
+            GUI.Label(new Rect(240f, 755f, 700f, 400f), "ACCURACY");
+            GUI.Label(new Rect(240f, 785f, 700f, 400f), "FIRE RATE");
 
 
-            GUI.Label(new Rect((float)240, (float)885, (float)700, (float)400), "DAMAGE");
-            GUI.Label(new Rect((float)240, (float)915, (float)700, (float)400), "ACCURACY");
-            GUI.Label(new Rect((float)240, (float)945, (float)700, (float)400), "FIRE RATE");
+            GUI.Label(new Rect(240f, 885f, 700f, 400f), "DAMAGE");
+            GUI.Label(new Rect(240f, 915f, 700f, 400f), "ACCURACY");
+            GUI.Label(new Rect(240f, 945f, 700f, 400f), "FIRE RATE");
 
-            GUI.Label(new Rect((float)240, (float)1045, (float)700, (float)400), "DAMAGE");
-            GUI.Label(new Rect((float)240, (float)1075, (float)700, (float)400), "ACCURACY");
-            GUI.Label(new Rect((float)240, (float)1105, (float)700, (float)400), "FIRE RATE");
+            GUI.Label(new Rect(240f, 1045f, 700f, 400f), "DAMAGE");
+            GUI.Label(new Rect(240f, 1075f, 700f, 400f), "ACCURACY");
+            GUI.Label(new Rect(240f, 1105f, 700f, 400f), "FIRE RATE");
             //INDACATORS
-            GUI.DrawTexture(new Rect((float)400, (float)85, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)425, (float)85, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)450, (float)85, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)475, (float)85, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)500, (float)85, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)525, (float)85, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)550, (float)85, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)575, (float)85, (float)20, (float)15), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(400f, 85f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(425f, 85f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(450f, 85f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(475f, 85f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(500f, 85f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(525f, 85f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(550f, 85f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(575f, 85f, 20f, 15f), levelBarTextureDark);
 
 
-            GUI.DrawTexture(new Rect((float)400, (float)115, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)425, (float)115, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)450, (float)115, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)475, (float)115, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)500, (float)115, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)525, (float)115, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)550, (float)115, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)575, (float)115, (float)20, (float)15), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(400f, 115f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(425f, 115f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(450f, 115f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(475f, 115f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(500f, 115f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(525f, 115f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(550f, 115f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(575f, 115f, 20f, 15f), levelBarTextureDark);
 
 
-            GUI.DrawTexture(new Rect((float)400, (float)145, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)425, (float)145, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)450, (float)145, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)475, (float)145, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)500, (float)145, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)525, (float)145, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)550, (float)145, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)575, (float)145, (float)20, (float)15), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(400f, 145f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(425f, 145f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(450f, 145f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(475f, 145f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(500f, 145f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(525f, 145f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(550f, 145f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(575f, 145f, 20f, 15f), levelBarTextureDark);
 
 
-            GUI.DrawTexture(new Rect((float)400, (float)245, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)425, (float)245, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)450, (float)245, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)475, (float)245, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)500, (float)245, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)525, (float)245, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)550, (float)245, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)575, (float)245, (float)20, (float)15), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(400f, 245f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(425f, 245f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(450f, 245f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(475f, 245f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(500f, 245f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(525f, 245f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(550f, 245f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(575f, 245f, 20f, 15f), levelBarTextureDark);
 
 
-            GUI.DrawTexture(new Rect((float)400, (float)275, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)425, (float)275, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)450, (float)275, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)475, (float)275, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)500, (float)275, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)525, (float)275, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)550, (float)275, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)575, (float)275, (float)20, (float)15), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(400f, 275f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(425f, 275f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(450f, 275f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(475f, 275f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(500f, 275f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(525f, 275f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(550f, 275f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(575f, 275f, 20f, 15f), levelBarTextureDark);
 
 
-            GUI.DrawTexture(new Rect((float)400, (float)305, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)425, (float)305, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)450, (float)305, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)475, (float)305, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)500, (float)305, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)525, (float)305, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)550, (float)305, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)575, (float)305, (float)20, (float)15), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(400f, 305f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(425f, 305f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(450f, 305f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(475f, 305f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(500f, 305f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(525f, 305f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(550f, 305f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(575f, 305f, 20f, 15f), levelBarTextureDark);
 
 
-            GUI.DrawTexture(new Rect((float)400, (float)405, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)425, (float)405, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)450, (float)405, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)475, (float)405, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)500, (float)405, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)525, (float)405, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)550, (float)405, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)575, (float)405, (float)20, (float)15), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(400f, 405f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(425f, 405f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(450f, 405f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(475f, 405f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(500f, 405f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(525f, 405f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(550f, 405f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(575f, 405f, 20f, 15f), levelBarTextureDark);
 
 
-            GUI.DrawTexture(new Rect((float)400, (float)435, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)425, (float)435, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)450, (float)435, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)475, (float)435, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)500, (float)435, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)525, (float)435, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)550, (float)435, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)575, (float)435, (float)20, (float)15), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(400f, 435f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(425f, 435f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(450f, 435f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(475f, 435f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(500f, 435f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(525f, 435f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(550f, 435f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(575f, 435f, 20f, 15f), levelBarTextureDark);
 
-            GUI.DrawTexture(new Rect((float)400, (float)465, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)425, (float)465, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)450, (float)465, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)475, (float)465, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)500, (float)465, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)525, (float)465, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)550, (float)465, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)575, (float)465, (float)20, (float)15), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(400f, 465f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(425f, 465f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(450f, 465f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(475f, 465f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(500f, 465f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(525f, 465f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(550f, 465f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(575f, 465f, 20f, 15f), levelBarTextureDark);
 
-            GUI.DrawTexture(new Rect((float)400, (float)565, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)425, (float)565, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)450, (float)565, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)475, (float)565, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)500, (float)565, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)525, (float)565, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)550, (float)565, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)575, (float)565, (float)20, (float)15), levelBarTextureDark);
-
-
-            GUI.DrawTexture(new Rect((float)400, (float)595, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)425, (float)595, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)450, (float)595, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)475, (float)595, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)500, (float)595, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)525, (float)595, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)550, (float)595, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)575, (float)595, (float)20, (float)15), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(400f, 565f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(425f, 565f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(450f, 565f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(475f, 565f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(500f, 565f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(525f, 565f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(550f, 565f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(575f, 565f, 20f, 15f), levelBarTextureDark);
 
 
-            GUI.DrawTexture(new Rect((float)400, (float)625, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)425, (float)625, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)450, (float)625, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)475, (float)625, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)500, (float)625, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)525, (float)625, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)550, (float)625, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)575, (float)625, (float)20, (float)15), levelBarTextureDark);
-
-            GUI.DrawTexture(new Rect((float)400, (float)725, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)425, (float)725, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)450, (float)725, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)475, (float)725, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)500, (float)725, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)525, (float)725, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)550, (float)725, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)575, (float)725, (float)20, (float)15), levelBarTexture);
-
-            GUI.DrawTexture(new Rect((float)400, (float)755, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)425, (float)755, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)450, (float)755, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)475, (float)755, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)500, (float)755, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)525, (float)755, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)550, (float)755, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)575, (float)755, (float)20, (float)15), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(400f, 595f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(425f, 595f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(450f, 595f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(475f, 595f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(500f, 595f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(525f, 595f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(550f, 595f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(575f, 595f, 20f, 15f), levelBarTextureDark);
 
 
-            GUI.DrawTexture(new Rect((float)400, (float)785, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)425, (float)785, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)450, (float)785, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)475, (float)785, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)500, (float)785, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)525, (float)785, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)550, (float)785, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)575, (float)785, (float)20, (float)15), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(400f, 625f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(425f, 625f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(450f, 625f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(475f, 625f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(500f, 625f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(525f, 625f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(550f, 625f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(575f, 625f, 20f, 15f), levelBarTextureDark);
+
+            GUI.DrawTexture(new Rect(400f, 725f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(425f, 725f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(450f, 725f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(475f, 725f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(500f, 725f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(525f, 725f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(550f, 725f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(575f, 725f, 20f, 15f), levelBarTexture);
+
+            GUI.DrawTexture(new Rect(400f, 755f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(425f, 755f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(450f, 755f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(475f, 755f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(500f, 755f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(525f, 755f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(550f, 755f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(575f, 755f, 20f, 15f), levelBarTextureDark);
 
 
-            GUI.DrawTexture(new Rect((float)400, (float)885, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)425, (float)885, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)450, (float)885, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)475, (float)885, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)500, (float)885, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)525, (float)885, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)550, (float)885, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)575, (float)885, (float)20, (float)15), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(400f, 785f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(425f, 785f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(450f, 785f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(475f, 785f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(500f, 785f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(525f, 785f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(550f, 785f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(575f, 785f, 20f, 15f), levelBarTextureDark);
 
 
-            GUI.DrawTexture(new Rect((float)400, (float)915, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)425, (float)915, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)450, (float)915, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)475, (float)915, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)500, (float)915, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)525, (float)915, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)550, (float)915, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)575, (float)915, (float)20, (float)15), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(400f, 885f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(425f, 885f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(450f, 885f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(475f, 885f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(500f, 885f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(525f, 885f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(550f, 885f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(575f, 885f, 20f, 15f), levelBarTextureDark);
 
-            GUI.DrawTexture(new Rect((float)400, (float)945, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)425, (float)945, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)450, (float)945, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)475, (float)945, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)500, (float)945, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)525, (float)945, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)550, (float)945, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)575, (float)945, (float)20, (float)15), levelBarTextureDark);
+
+            GUI.DrawTexture(new Rect(400f, 915f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(425f, 915f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(450f, 915f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(475f, 915f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(500f, 915f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(525f, 915f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(550f, 915f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(575f, 915f, 20f, 15f), levelBarTextureDark);
+
+            GUI.DrawTexture(new Rect(400f, 945f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(425f, 945f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(450f, 945f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(475f, 945f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(500f, 945f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(525f, 945f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(550f, 945f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(575f, 945f, 20f, 15f), levelBarTextureDark);
 
 
             // The Sasha card shows all eight damage and accuracy segments lit.
-            GUI.DrawTexture(new Rect((float)400, (float)1045, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)425, (float)1045, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)450, (float)1045, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)475, (float)1045, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)500, (float)1045, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)525, (float)1045, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)550, (float)1045, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)575, (float)1045, (float)20, (float)15), levelBarTexture);
+            GUI.DrawTexture(new Rect(400f, 1045f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(425f, 1045f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(450f, 1045f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(475f, 1045f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(500f, 1045f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(525f, 1045f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(550f, 1045f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(575f, 1045f, 20f, 15f), levelBarTexture);
 
 
-            GUI.DrawTexture(new Rect((float)400, (float)1075, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)425, (float)1075, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)450, (float)1075, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)475, (float)1075, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)500, (float)1075, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)525, (float)1075, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)550, (float)1075, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)575, (float)1075, (float)20, (float)15), levelBarTexture);
+            GUI.DrawTexture(new Rect(400f, 1075f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(425f, 1075f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(450f, 1075f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(475f, 1075f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(500f, 1075f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(525f, 1075f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(550f, 1075f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(575f, 1075f, 20f, 15f), levelBarTexture);
 
-            GUI.DrawTexture(new Rect((float)400, (float)1105, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)425, (float)1105, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)450, (float)1105, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)475, (float)1105, (float)20, (float)15), levelBarTexture);
-            GUI.DrawTexture(new Rect((float)500, (float)1105, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)525, (float)1105, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)550, (float)1105, (float)20, (float)15), levelBarTextureDark);
-            GUI.DrawTexture(new Rect((float)575, (float)1105, (float)20, (float)15), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(400f, 1105f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(425f, 1105f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(450f, 1105f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(475f, 1105f, 20f, 15f), levelBarTexture);
+            GUI.DrawTexture(new Rect(500f, 1105f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(525f, 1105f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(550f, 1105f, 20f, 15f), levelBarTextureDark);
+            GUI.DrawTexture(new Rect(575f, 1105f, 20f, 15f), levelBarTextureDark);
 
 
             // Hand cannon, the default weapon. The "> -1" test holds for any cash of 0 or more,
             // and nothing is charged.
-            GUI.DrawTexture(new Rect((float)25, (float)75, (float)200, (float)100), weapon1Texture);
-            if (GUI.Button(new Rect((float)25, (float)75, (float)200, (float)100), string.Empty))
+            GUI.DrawTexture(new Rect(25f, 75f, 200f, 100f), weapon1Texture);
+            if (GUI.Button(new Rect(25f, 75f, 200f, 100f), string.Empty))
             {
                 if (PlayerPrefs.GetInt("TotalCash") > -1 && (weapon1Selected == false))
                 {
@@ -1450,10 +1450,10 @@ public class UpgradeMenu : MonoBehaviour
             // A second, empty button over the same rect exists only to carry tooltip text. IMGUI
             // fills GUI.tooltip with the tooltip of the control under the mouse, so hovering the
             // card shows the unlock hint. Clicks on this button are ignored.
-            GUI.Button(new Rect((float)25, (float)395, (float)200, (float)100), new GUIContent(string.Empty, "AssultRiflePopUp"));
+            GUI.Button(new Rect(25f, 395f, 200f, 100f), new GUIContent(string.Empty, "AssultRiflePopUp"));
             if (GUI.tooltip == "AssultRiflePopUp")
             {
-                GUI.Label(new Rect((float)240, (float)500, (float)700, (float)400), "Unlock at 3 Credits");
+                GUI.Label(new Rect(240f, 500f, 700f, 400f), "Unlock at 3 Credits");
             }
 
 
@@ -1506,10 +1506,10 @@ public class UpgradeMenu : MonoBehaviour
                     }
                 }
             }
-            GUI.Button(new Rect((float)25, (float)555, (float)200, (float)100), new GUIContent(string.Empty, "TheAbolisherPopUp"));
+            GUI.Button(new Rect(25f, 555f, 200f, 100f), new GUIContent(string.Empty, "TheAbolisherPopUp"));
             if (GUI.tooltip == "TheAbolisherPopUp")
             {
-                GUI.Label(new Rect((float)240, (float)660, (float)700, (float)400), "Unlock at 4 Credits");
+                GUI.Label(new Rect(240f, 660f, 700f, 400f), "Unlock at 4 Credits");
             }
 
 
@@ -1560,15 +1560,15 @@ public class UpgradeMenu : MonoBehaviour
                     }
                 }
             }
-            GUI.Button(new Rect((float)25, (float)715, (float)200, (float)100), new GUIContent(string.Empty, "PulserPopUp"));
+            GUI.Button(new Rect(25f, 715f, 200f, 100f), new GUIContent(string.Empty, "PulserPopUp"));
             if (GUI.tooltip == "PulserPopUp")
             {
-                GUI.Label(new Rect((float)240, (float)820, (float)700, (float)400), "Unlock at 5 Credits");
+                GUI.Label(new Rect(240f, 820f, 700f, 400f), "Unlock at 5 Credits");
             }
 
 
-            GUI.DrawTexture(new Rect((float)25, (float)875, (float)200, (float)100), weapon6Texture);
-            if (GUI.Button(new Rect((float)25, (float)875, (float)200, (float)100), string.Empty))
+            GUI.DrawTexture(new Rect(25f, 875f, 200f, 100f), weapon6Texture);
+            if (GUI.Button(new Rect(25f, 875f, 200f, 100f), string.Empty))
             {
 
                 // Card 6 differs from cards 3 to 5. Any click while it is not selected takes this
@@ -1618,15 +1618,15 @@ public class UpgradeMenu : MonoBehaviour
                 }
 
             }
-            GUI.Button(new Rect((float)25, (float)875, (float)200, (float)100), new GUIContent(string.Empty, "WaveBlasterPopUp"));
+            GUI.Button(new Rect(25f, 875f, 200f, 100f), new GUIContent(string.Empty, "WaveBlasterPopUp"));
             if (GUI.tooltip == "WaveBlasterPopUp")
             {
-                GUI.Label(new Rect((float)240, (float)980, (float)700, (float)400), "Unlock at 6 Credits");
+                GUI.Label(new Rect(240f, 980f, 700f, 400f), "Unlock at 6 Credits");
             }
 
 
-            GUI.DrawTexture(new Rect((float)25, (float)1035, (float)200, (float)100), weapon7Texture);
-            if (GUI.Button(new Rect((float)25, (float)1035, (float)200, (float)100), string.Empty))
+            GUI.DrawTexture(new Rect(25f, 1035f, 200f, 100f), weapon7Texture);
+            if (GUI.Button(new Rect(25f, 1035f, 200f, 100f), string.Empty))
             {
 
                 // Card 7 (Sasha) works like card 6. It charges 400 once on first selection, with
@@ -1681,10 +1681,10 @@ public class UpgradeMenu : MonoBehaviour
             }
             // Tooltip carrier for the Sasha card. The hint label sits at y 1140, below the
             // scrollable area's end of 995.
-            GUI.Button(new Rect((float)25, (float)1035, (float)200, (float)100), new GUIContent(string.Empty, "SwordPopUp"));
+            GUI.Button(new Rect(25f, 1035f, 200f, 100f), new GUIContent(string.Empty, "SwordPopUp"));
             if (GUI.tooltip == "SwordPopUp")
             {
-                GUI.Label(new Rect((float)240, (float)1140, (float)700, (float)400), "Unlock at 7 Credits");
+                GUI.Label(new Rect(240f, 1140f, 700f, 400f), "Unlock at 7 Credits");
             }
 
 

@@ -19,7 +19,7 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				        Spawner.StartCoroutine_Auto(Spawner.Countdown());
 				        // Countdown runs on its own while this routine waits 25 seconds. The wave
 				        // setup below starts only after that pause.
-				        return this.Yield(2, new WaitForSeconds((float)25));
+				        return this.Yield(2, new WaitForSeconds(25f));
 				    case 2:
 				        // The station lights and animation switch the upgrade station to its
 				        // unavailable state while the round runs.
@@ -58,14 +58,14 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				        Spawner.StartCoroutine_Auto(Spawner.MusicRise());
 				        // The counter is reset before the first spawn, so a re-run enumerator
 				        // starts from zero.
-				        SpawnCount = (int) 0;
+				        SpawnCount = 0;
 				        break;
 				    case 3:
 				        // Random.Range with int arguments returns a value from 0 up to length
 				        // minus one, which is a valid index. An empty enemyPrefabs array makes
 				        // Range(0, 0) return 0, and indexing it then fails.
-				        ChosenPrefab = (GameObject) Spawner.enemyPrefabs[Random.Range((int)0, UnityScript.Lang.Extensions.get_length(Spawner.enemyPrefabs))];
-				        SpawnPoint = (Transform) Spawner.spawnPoints[Random.Range((int)0, UnityScript.Lang.Extensions.get_length(Spawner.spawnPoints))];
+				        ChosenPrefab = (GameObject) Spawner.enemyPrefabs[Random.Range(0, UnityScript.Lang.Extensions.get_length(Spawner.enemyPrefabs))];
+				        SpawnPoint = (Transform) Spawner.spawnPoints[Random.Range(0, UnityScript.Lang.Extensions.get_length(Spawner.spawnPoints))];
 				        GameObject.Instantiate(ChosenPrefab, SpawnPoint.position, SpawnPoint.rotation);
 				        SpawnCount++;
 				        break;
@@ -80,7 +80,7 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				    // Random.Range with int arguments excludes the upper bound, so Range(2, 3)
 				    // always gives 2. Enemies therefore arrive every 2 seconds: 10 enemies take
 				    // about 18 seconds after the first one.
-				    return this.Yield(3, new WaitForSeconds((float)Random.Range((int)2, (int)3)));
+				    return this.Yield(3, new WaitForSeconds((float)Random.Range(2, 3)));
 				}
 				// State 1 marks the routine as finished. Any later MoveNext falls to the default
 				// case and returns false.
@@ -137,7 +137,7 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				{
 				    case 0:
 				        Spawner.StartCoroutine_Auto(Spawner.Countdown());
-				        return this.Yield(2, new WaitForSeconds((float)25));
+				        return this.Yield(2, new WaitForSeconds(25f));
 				    case 2:
 				        // roundRunning is set only after the 25-second countdown, not when the
 				        // routine starts.
@@ -182,13 +182,13 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				        return this.Yield(3, new WaitForSeconds(4.50f));
 				    case 3:
 				        GameObject.Find("PodDust1").particleEmitter.emit = true;
-				        SpawnedCount = (int) 0;
+				        SpawnedCount = 0;
 				        break;
 				    case 4:
 				        // Picks a random entry from BossEnemyPrefabs and a random point from
 				        // bossSpawnPoint. Both arrays must be non-empty.
-				        EnemyPrefab = (GameObject) Spawner.BossEnemyPrefabs[Random.Range((int)0, UnityScript.Lang.Extensions.get_length(Spawner.BossEnemyPrefabs))];
-				        SpawnPoint = (Transform) Spawner.bossSpawnPoint[Random.Range((int)0, UnityScript.Lang.Extensions.get_length(Spawner.bossSpawnPoint))];
+				        EnemyPrefab = (GameObject) Spawner.BossEnemyPrefabs[Random.Range(0, UnityScript.Lang.Extensions.get_length(Spawner.BossEnemyPrefabs))];
+				        SpawnPoint = (Transform) Spawner.bossSpawnPoint[Random.Range(0, UnityScript.Lang.Extensions.get_length(Spawner.bossSpawnPoint))];
 				        GameObject.Instantiate(EnemyPrefab, SpawnPoint.position, SpawnPoint.rotation);
 				        SpawnedCount++;
 				        break;
@@ -201,7 +201,7 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				{
 				    // Random.Range(1, 1) returns 1 because min and max are equal, so the delay is
 				    // a fixed 1 second. With amountEnemiesBoss = 1, this wait is never reached.
-				    return this.Yield(4, new WaitForSeconds((float)Random.Range((int)1, (int)1)));
+				    return this.Yield(4, new WaitForSeconds((float)Random.Range(1, 1)));
 				}
 				this.YieldDefault(1);
 				return false;
@@ -242,7 +242,7 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				        // SuppliesOne starts together with Countdown, before the 25-second wait.
 				        Spawner.StartCoroutine_Auto(Spawner.SuppliesOne());
 				        Spawner.StartCoroutine_Auto(Spawner.Countdown());
-				        return this.Yield(2, new WaitForSeconds((float)25));
+				        return this.Yield(2, new WaitForSeconds(25f));
 				    case 2:
 				        Spawner.roundRunning = true;
 				        ((Behaviour) (GameObject.Find("UpgradeUn-Available")).light).enabled = true;
@@ -330,11 +330,11 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				    case 0:
 				        // First MoveNext spawns nothing. It resets the count and falls through to
 				        // the loop test, so the first enemy appears only after one delay.
-				        SpawnedCount = (int) 0;
+				        SpawnedCount = 0;
 				        break;
 				    case 2:
-				        EnemyPrefab = (GameObject) Spawner.enemyPrefabs[Random.Range((int)0, UnityScript.Lang.Extensions.get_length(Spawner.enemyPrefabs))];
-				        SpawnPoint = (Transform) Spawner.spawnPoints[Random.Range((int)0, UnityScript.Lang.Extensions.get_length(Spawner.spawnPoints))];
+				        EnemyPrefab = (GameObject) Spawner.enemyPrefabs[Random.Range(0, UnityScript.Lang.Extensions.get_length(Spawner.enemyPrefabs))];
+				        SpawnPoint = (Transform) Spawner.spawnPoints[Random.Range(0, UnityScript.Lang.Extensions.get_length(Spawner.spawnPoints))];
 				        GameObject.Instantiate(EnemyPrefab, SpawnPoint.position, SpawnPoint.rotation);
 				        SpawnedCount++;
 				        break;
@@ -345,7 +345,7 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				{
 				    // Random.Range(2, 3) with ints always gives 2, so there is a 2-second gap
 				    // between spawns.
-				    return this.Yield(2, new WaitForSeconds((float)Random.Range((int)2, (int)3)));
+				    return this.Yield(2, new WaitForSeconds((float)Random.Range(2, 3)));
 				}
 				this.YieldDefault(1);
 				return false;
@@ -389,13 +389,13 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				switch (this._state)
 				{
 				    case 0:
-				        SpawnedCount = (int) 0;
+				        SpawnedCount = 0;
 				        break;
 				    case 2:
 				        // crawlerPrefabs and crawlerPoints must both be non-empty, or the index
 				        // from Range(0, 0) fails.
-				        CrawlerPrefab = (GameObject) Spawner.crawlerPrefabs[Random.Range((int)0, UnityScript.Lang.Extensions.get_length(Spawner.crawlerPrefabs))];
-				        CrawlerPoint = (Transform) Spawner.crawlerPoints[Random.Range((int)0, UnityScript.Lang.Extensions.get_length(Spawner.crawlerPoints))];
+				        CrawlerPrefab = (GameObject) Spawner.crawlerPrefabs[Random.Range(0, UnityScript.Lang.Extensions.get_length(Spawner.crawlerPrefabs))];
+				        CrawlerPoint = (Transform) Spawner.crawlerPoints[Random.Range(0, UnityScript.Lang.Extensions.get_length(Spawner.crawlerPoints))];
 				        GameObject.Instantiate(CrawlerPrefab, CrawlerPoint.position, CrawlerPoint.rotation);
 				        SpawnedCount++;
 				        break;
@@ -406,7 +406,7 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				{
 				    // Random.Range(4, 4) returns 4, so crawlers come every 4 seconds. With 2
 				    // crawlers, the second one arrives 4 seconds after the first.
-				    return this.Yield(2, new WaitForSeconds((float)Random.Range((int)4, (int)4)));
+				    return this.Yield(2, new WaitForSeconds((float)Random.Range(4, 4)));
 				}
 				this.YieldDefault(1);
 				return false;
@@ -445,7 +445,7 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				{
 				    case 0:
 				        Spawner.StartCoroutine_Auto(Spawner.Countdown());
-				        return this.Yield(2, new WaitForSeconds((float)25));
+				        return this.Yield(2, new WaitForSeconds(25f));
 				    case 2:
 				        Spawner.roundRunning = true;
 				        ((Behaviour) (GameObject.Find("UpgradeUn-Available")).light).enabled = true;
@@ -525,11 +525,11 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				switch (this._state)
 				{
 				    case 0:
-				        SpawnedCount = (int) 0;
+				        SpawnedCount = 0;
 				        break;
 				    case 2:
-				        EnemyPrefab = (GameObject) Spawner.enemyPrefabs[Random.Range((int)0, UnityScript.Lang.Extensions.get_length(Spawner.enemyPrefabs))];
-				        SpawnPoint = (Transform) Spawner.spawnPoints[Random.Range((int)0, UnityScript.Lang.Extensions.get_length(Spawner.spawnPoints))];
+				        EnemyPrefab = (GameObject) Spawner.enemyPrefabs[Random.Range(0, UnityScript.Lang.Extensions.get_length(Spawner.enemyPrefabs))];
+				        SpawnPoint = (Transform) Spawner.spawnPoints[Random.Range(0, UnityScript.Lang.Extensions.get_length(Spawner.spawnPoints))];
 				        GameObject.Instantiate(EnemyPrefab, SpawnPoint.position, SpawnPoint.rotation);
 				        SpawnedCount++;
 				        break;
@@ -540,7 +540,7 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				{
 				    // Int Range(2, 4) gives 2 or 3 seconds. 13 enemies therefore take between 24
 				    // and 36 seconds after the first spawn.
-				    return this.Yield(2, new WaitForSeconds((float)Random.Range((int)2, (int)4)));
+				    return this.Yield(2, new WaitForSeconds((float)Random.Range(2, 4)));
 				}
 				this.YieldDefault(1);
 				return false;
@@ -584,11 +584,11 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				switch (this._state)
 				{
 				    case 0:
-				        SpawnedCount = (int) 0;
+				        SpawnedCount = 0;
 				        break;
 				    case 2:
-				        CrawlerPrefab = (GameObject) Spawner.crawlerPrefabs[Random.Range((int)0, UnityScript.Lang.Extensions.get_length(Spawner.crawlerPrefabs))];
-				        CrawlerPoint = (Transform) Spawner.crawlerPoints[Random.Range((int)0, UnityScript.Lang.Extensions.get_length(Spawner.crawlerPoints))];
+				        CrawlerPrefab = (GameObject) Spawner.crawlerPrefabs[Random.Range(0, UnityScript.Lang.Extensions.get_length(Spawner.crawlerPrefabs))];
+				        CrawlerPoint = (Transform) Spawner.crawlerPoints[Random.Range(0, UnityScript.Lang.Extensions.get_length(Spawner.crawlerPoints))];
 				        GameObject.Instantiate(CrawlerPrefab, CrawlerPoint.position, CrawlerPoint.rotation);
 				        SpawnedCount++;
 				        break;
@@ -598,7 +598,7 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				if (SpawnedCount < Spawner.amountEnemiesCrawlers)
 				{
 				    // Random.Range(4, 4) returns 4, so the crawler delay is a fixed 4 seconds.
-				    return this.Yield(2, new WaitForSeconds((float)Random.Range((int)4, (int)4)));
+				    return this.Yield(2, new WaitForSeconds((float)Random.Range(4, 4)));
 				}
 				this.YieldDefault(1);
 				return false;
@@ -637,7 +637,7 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				{
 				    case 0:
 				        Spawner.StartCoroutine_Auto(Spawner.Countdown());
-				        return this.Yield(2, new WaitForSeconds((float)25));
+				        return this.Yield(2, new WaitForSeconds(25f));
 				    case 2:
 				        Spawner.roundRunning = true;
 				        ((Behaviour) (GameObject.Find("UpgradeUn-Available")).light).enabled = true;
@@ -716,11 +716,11 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				switch (this._state)
 				{
 				    case 0:
-				        SpawnedCount = (int) 0;
+				        SpawnedCount = 0;
 				        break;
 				    case 2:
-				        EnemyPrefab = (GameObject) Spawner.enemyPrefabs[Random.Range((int)0, UnityScript.Lang.Extensions.get_length(Spawner.enemyPrefabs))];
-				        SpawnPoint = (Transform) Spawner.spawnPoints[Random.Range((int)0, UnityScript.Lang.Extensions.get_length(Spawner.spawnPoints))];
+				        EnemyPrefab = (GameObject) Spawner.enemyPrefabs[Random.Range(0, UnityScript.Lang.Extensions.get_length(Spawner.enemyPrefabs))];
+				        SpawnPoint = (Transform) Spawner.spawnPoints[Random.Range(0, UnityScript.Lang.Extensions.get_length(Spawner.spawnPoints))];
 				        GameObject.Instantiate(EnemyPrefab, SpawnPoint.position, SpawnPoint.rotation);
 				        SpawnedCount++;
 				        break;
@@ -731,7 +731,7 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				{
 				    // Random.Range(3, 3) returns 3, so there is a fixed 3-second gap between
 				    // regular spawns.
-				    return this.Yield(2, new WaitForSeconds((float)Random.Range((int)3, (int)3)));
+				    return this.Yield(2, new WaitForSeconds((float)Random.Range(3, 3)));
 				}
 				this.YieldDefault(1);
 				return false;
@@ -775,11 +775,11 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				switch (this._state)
 				{
 				    case 0:
-				        SpawnedCount = (int) 0;
+				        SpawnedCount = 0;
 				        break;
 				    case 2:
-				        CrawlerPrefab = (GameObject) Spawner.crawlerPrefabs[Random.Range((int)0, UnityScript.Lang.Extensions.get_length(Spawner.crawlerPrefabs))];
-				        CrawlerPoint = (Transform) Spawner.crawlerPoints[Random.Range((int)0, UnityScript.Lang.Extensions.get_length(Spawner.crawlerPoints))];
+				        CrawlerPrefab = (GameObject) Spawner.crawlerPrefabs[Random.Range(0, UnityScript.Lang.Extensions.get_length(Spawner.crawlerPrefabs))];
+				        CrawlerPoint = (Transform) Spawner.crawlerPoints[Random.Range(0, UnityScript.Lang.Extensions.get_length(Spawner.crawlerPoints))];
 				        GameObject.Instantiate(CrawlerPrefab, CrawlerPoint.position, CrawlerPoint.rotation);
 				        SpawnedCount++;
 				        break;
@@ -790,7 +790,7 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				{
 				    // A fixed 4-second gap between crawlers. Three crawlers span 8 seconds after
 				    // the first.
-				    return this.Yield(2, new WaitForSeconds((float)Random.Range((int)4, (int)4)));
+				    return this.Yield(2, new WaitForSeconds((float)Random.Range(4, 4)));
 				}
 				this.YieldDefault(1);
 				return false;
@@ -829,7 +829,7 @@ public partial class WaveSpawnerBackup : MonoBehaviour
 				{
 				    case 0:
 				        Spawner.StartCoroutine_Auto(Spawner.Countdown());
-				        return this.Yield(2, new WaitForSeconds((float)25));
+				        return this.Yield(2, new WaitForSeconds(25f));
 				    case 2:
 				        Spawner.roundRunning = true;
 				        ((Behaviour) (GameObject.Find("UpgradeUn-Available")).light).enabled = true;
