@@ -193,7 +193,7 @@ public class MissionBriefingMenu  : MonoBehaviour {
 	public void DoMyWindow(int windowID) {
 	
 	PlayerDamageNew PlayerDamageScript = (PlayerDamageNew)player.GetComponent("PlayerDamageNew");
-	bool ReloadSpeedGoodVersion = true;
+	bool alwaysTrue = true;
 		
 	GUI.skin = MenuGUI_Skin;
 	GUI.DrawTexture(new Rect(0,
@@ -207,7 +207,7 @@ public class MissionBriefingMenu  : MonoBehaviour {
 	if (GUI.Button (new Rect(10,25,125,25), "BRIEFING")) {
 		
 		GameObject.Find("Beep").audio.Play();
-		if (ReloadSpeedGoodVersion == false){
+		if (alwaysTrue == false){
 		GameObject.Find("Introduction3").audio.Stop();
 		GameObject.Find("Introduction2").audio.Stop();	
 		GameObject.Find("Introduction1").audio.Play();
@@ -260,7 +260,7 @@ public class MissionBriefingMenu  : MonoBehaviour {
 public void DoMyWindow1(int windowID) {
 	
 	PlayerDamageNew PlayerDamageScript = (PlayerDamageNew)player.GetComponent("PlayerDamageNew");
-	bool ReloadSpeedGoodVersion = true;
+	bool alwaysTrue = true;
 
 	GUI.skin = MenuGUI_Skin;
 	GUI.Label (new Rect (45, 245, 700, 400), "DIFFICULTY SELECTED: " + difficulty);
@@ -402,7 +402,7 @@ public void LoadWindow4(){
 }
 public void DoMyWindow2(int windowID) {
 	PlayerDamageNew PlayerDamageScript = (PlayerDamageNew)player.GetComponent("PlayerDamageNew");
-	bool ReloadSpeedGoodVersion = true;
+	bool alwaysTrue = true;
 
 	GUI.DrawTexture(new Rect(0,
 			0,
@@ -457,7 +457,7 @@ if (GUI.Button (new Rect(10,85,125,25), "WHO AM I?")) {
 
 public void DoMyWindow3(int windowID) {
 	PlayerDamageNew PlayerDamageScript = (PlayerDamageNew)player.GetComponent("PlayerDamageNew");
-	bool ReloadSpeedGoodVersion = true;
+	bool alwaysTrue = true;
 
 	
 GUI.skin = MenuGUI_Skin;
@@ -491,7 +491,7 @@ GUI.DrawTexture(new Rect(0,
 	
 	if (GUI.Button (new Rect(10,85,125,25), "WHO AM I?")) {
 		GameObject.Find("Beep").audio.Play();
-		if (ReloadSpeedGoodVersion == false){
+		if (alwaysTrue == false){
 		GameObject.Find("Introduction3").audio.Play();
 		GameObject.Find("Introduction2").audio.Stop();	
 		GameObject.Find("Introduction1").audio.Stop();

@@ -528,7 +528,6 @@ public class SniperScript : MonoBehaviour
 			// after 1.1 s.
 			bool wasReloading= reloading;
 			reloading = true;
-			bool canSwicthMode= false;
 			GameObject.Find("MainCameraRoot").animation.Play("CameraKick");
 			GameObject.Find("LegKick").animation.Play();
 			yield return new WaitForSeconds (0.8f);
@@ -536,7 +535,6 @@ public class SniperScript : MonoBehaviour
 			{
 				reloading = false;
 			}
-			canSwicthMode = true;
 			yield return new WaitForSeconds (0.3f);
 			canKick = true;
 		}

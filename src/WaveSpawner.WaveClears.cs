@@ -17,14 +17,14 @@ public partial class WaveSpawner : MonoBehaviour {
         #endregion
 	    // The enemy counter text is rewritten every frame, including between waves.
 	    GameObject.Find ("EnemiesLeft").GetComponent<TextMesh>().text = "" + enemiesAlive;
-        // truet is always true. The checks below are plain flag tests.
-        var truet = true;
+        // The checks below are plain flag tests.
+        var alwaysTrue = true;
 
         #region--- Wave 1
         // Wave 1 completion is the only block that sets the skip prompt's wording, turns on
         // Particles 1 and resets FirstTimeIntro. Later blocks show the prompt again and reuse the
         // text set here.
-        if(wave1 == truet && enemiesAlive <= 0 && wave1 == truet){
+        if(wave1 == alwaysTrue && enemiesAlive <= 0 && wave1 == alwaysTrue){
             wave1 = false;
             // Misc
             GameObject.Find("SkipCountdownText").GetComponent<TextMesh>().text = "Press 'Backspace' to begin next wave";
@@ -57,7 +57,7 @@ public partial class WaveSpawner : MonoBehaviour {
         #endregion
 
         #region--- Wave 2
-        if(wave2 == truet && enemiesAlive <= 0 && wave2 == truet){
+        if(wave2 == alwaysTrue && enemiesAlive <= 0 && wave2 == alwaysTrue){
             wave2 = false;
             // Misc
             GameObject.Find("SkipCountdownText").renderer.enabled = true;
@@ -78,7 +78,7 @@ public partial class WaveSpawner : MonoBehaviour {
         }
         #endregion
         #region--- Wave 3
-        if(wave3 == truet && enemiesAlive <= 0 && wave3 == truet){
+        if(wave3 == alwaysTrue && enemiesAlive <= 0 && wave3 == alwaysTrue){
             wave3 = false;
             // Misc
             GameObject.Find("SkipCountdownText").renderer.enabled = true;
@@ -102,7 +102,7 @@ public partial class WaveSpawner : MonoBehaviour {
         #endregion
 
         #region--- Wave 4
-        if(wave4 == truet && enemiesAlive <= 0 && wave4 == truet){
+        if(wave4 == alwaysTrue && enemiesAlive <= 0 && wave4 == alwaysTrue){
             wave4 = false;
             // Misc
             GameObject.Find("SkipCountdownText").renderer.enabled = true;
@@ -124,7 +124,7 @@ public partial class WaveSpawner : MonoBehaviour {
         #endregion
 
         #region--- Wave 5
-        if(wave5 == truet && enemiesAlive <= 0 && wave5 == truet){
+        if(wave5 == alwaysTrue && enemiesAlive <= 0 && wave5 == alwaysTrue){
             wave5 = false;
             // Misc
             GameObject.Find("SkipCountdownText").renderer.enabled = true;
@@ -148,7 +148,7 @@ public partial class WaveSpawner : MonoBehaviour {
         }
         #endregion
         #region--- Wave 6
-        if(wave6 == truet && enemiesAlive <= 0 && wave6 == truet){
+        if(wave6 == alwaysTrue && enemiesAlive <= 0 && wave6 == alwaysTrue){
             wave6 = false;
             // Misc
             GameObject.Find("SkipCountdownText").renderer.enabled = true;
@@ -169,7 +169,7 @@ public partial class WaveSpawner : MonoBehaviour {
         }
         #endregion
         #region--- Wave 7
-        if(wave7 == truet && enemiesAlive <= 0 && wave7 == truet){
+        if(wave7 == alwaysTrue && enemiesAlive <= 0 && wave7 == alwaysTrue){
             wave7 = false;
             // Misc
             GameObject.Find("SkipCountdownText").renderer.enabled = true;
@@ -192,7 +192,7 @@ public partial class WaveSpawner : MonoBehaviour {
         #endregion
 
         #region--- Wave 8
-        if(wave8 == truet && enemiesAlive <= 0 && wave8 == truet){
+        if(wave8 == alwaysTrue && enemiesAlive <= 0 && wave8 == alwaysTrue){
             wave8 = false;
             // Misc
             GameObject.Find("SkipCountdownText").renderer.enabled = true;
@@ -214,7 +214,7 @@ public partial class WaveSpawner : MonoBehaviour {
         #endregion
 
         #region--- Wave 9
-        if(wave9 == truet && enemiesAlive <= 0 && wave9 == truet){
+        if(wave9 == alwaysTrue && enemiesAlive <= 0 && wave9 == alwaysTrue){
             wave9 = false;
             // Misc
             GameObject.Find("SkipCountdownText").renderer.enabled = true;
@@ -237,7 +237,7 @@ public partial class WaveSpawner : MonoBehaviour {
         #endregion
 
         #region--- Wave 10
-        if(wave10 == truet && enemiesAlive <= 0 && wave10 == truet){
+        if(wave10 == alwaysTrue && enemiesAlive <= 0 && wave10 == alwaysTrue){
             wave10 = false;
             // Misc
             GameObject.Find("SkipCountdownText").renderer.enabled = true;
@@ -259,7 +259,7 @@ public partial class WaveSpawner : MonoBehaviour {
         }
         #endregion
         #region--- Wave 11
-        if(wave11 == truet && enemiesAlive <= 0 && wave11 == truet){
+        if(wave11 == alwaysTrue && enemiesAlive <= 0 && wave11 == alwaysTrue){
             wave11 = false;
             // Misc
             GameObject.Find("SkipCountdownText").renderer.enabled = true;
@@ -280,7 +280,7 @@ public partial class WaveSpawner : MonoBehaviour {
         }
         #endregion
         #region--- Wave 12
-        if(wave12 == truet && enemiesAlive <= 0 && wave12 == truet){
+        if(wave12 == alwaysTrue && enemiesAlive <= 0 && wave12 == alwaysTrue){
             wave12 = false;
             // Misc
             GameObject.Find("SkipCountdownText").renderer.enabled = true;
@@ -303,7 +303,7 @@ public partial class WaveSpawner : MonoBehaviour {
         #endregion
 
         #region--- Wave 13
-        if(wave13 == truet && enemiesAlive <= 0 && wave13 == truet){
+        if(wave13 == alwaysTrue && enemiesAlive <= 0 && wave13 == alwaysTrue){
             wave13 = false;
             // Misc
             GameObject.Find("SkipCountdownText").renderer.enabled = true;
@@ -326,7 +326,7 @@ public partial class WaveSpawner : MonoBehaviour {
         #endregion
 
         #region--- Wave 14
-        if(wave14 == truet && enemiesAlive <= 0 && wave14 == truet){
+        if(wave14 == alwaysTrue && enemiesAlive <= 0 && wave14 == alwaysTrue){
             wave14 = false;
             // Misc
             GameObject.Find("SkipCountdownText").renderer.enabled = true;
@@ -348,7 +348,7 @@ public partial class WaveSpawner : MonoBehaviour {
         #endregion
 
         #region--- Wave 15
-        if(wave15 == truet && enemiesAlive <= 0 && wave15 == truet){
+        if(wave15 == alwaysTrue && enemiesAlive <= 0 && wave15 == alwaysTrue){
             wave15 = false;
             // Misc
             GameObject.Find("SkipCountdownText").renderer.enabled = true;
@@ -370,7 +370,7 @@ public partial class WaveSpawner : MonoBehaviour {
         }
         #endregion
         #region--- Wave 16
-        if(wave16 == truet && enemiesAlive <= 0 && wave16 == truet){
+        if(wave16 == alwaysTrue && enemiesAlive <= 0 && wave16 == alwaysTrue){
             wave16 = false;
             // Misc
             GameObject.Find("SkipCountdownText").renderer.enabled = true;
@@ -392,7 +392,7 @@ public partial class WaveSpawner : MonoBehaviour {
         }
         #endregion
         #region--- Wave 17
-        if(wave17 == truet && enemiesAlive <= 0 && wave17 == truet){
+        if(wave17 == alwaysTrue && enemiesAlive <= 0 && wave17 == alwaysTrue){
             wave17 = false;
             // Misc
             GameObject.Find("SkipCountdownText").renderer.enabled = true;
@@ -415,7 +415,7 @@ public partial class WaveSpawner : MonoBehaviour {
         }
         #endregion
         #region--- Wave 18
-        if(wave18 == truet && enemiesAlive <= 0 && wave18 == truet){
+        if(wave18 == alwaysTrue && enemiesAlive <= 0 && wave18 == alwaysTrue){
             wave18 = false;
             // Misc
             GameObject.Find("SkipCountdownText").renderer.enabled = true;
@@ -437,7 +437,7 @@ public partial class WaveSpawner : MonoBehaviour {
         }
         #endregion
         #region--- Wave 19
-        if(wave19 == truet && enemiesAlive <= 0 && wave19 == truet){
+        if(wave19 == alwaysTrue && enemiesAlive <= 0 && wave19 == alwaysTrue){
             wave19 = false;
             // Misc
             GameObject.Find("SkipCountdownText").renderer.enabled = true;
@@ -463,7 +463,7 @@ public partial class WaveSpawner : MonoBehaviour {
         // Wave 20 is the final wave. It writes no WaveNumber and starts no further wave coroutine.
         // It hides the skip prompt instead of showing it, records difficulty progress and plays
         // the finale.
-        if(wave20 == truet && enemiesAlive <= 0 && wave20 == truet){
+        if(wave20 == alwaysTrue && enemiesAlive <= 0 && wave20 == alwaysTrue){
             wave20 = false;
             // Misc
             GameObject.Find("SkipCountdownText").renderer.enabled = false;
