@@ -190,7 +190,6 @@ if(Input.GetKeyDown(KeyCode.F8))
 				PlayerPrefs.SetInt("WaveNumber", 6);
 				PlayerPrefs.SetInt("WaveCompleted", PlayerPrefs.GetInt("WaveCompleted") + 1);
 
-				// WaveSix is started with enemiesAlive reset to zero.
 				SetAliveZero();
 				StartCoroutine(WaveSix());
 				GameObject.Find("WaveMedal").animation.Play();
