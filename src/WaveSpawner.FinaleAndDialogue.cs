@@ -18,11 +18,6 @@ public partial class WaveSpawner : MonoBehaviour {
 		// skip its line, and the routine carries on to the text.
 		if(PlayerPrefs.GetInt("Easy")==1 && !audio.isPlaying)
 				{
-					// The outer check already skips this block while the shared AudioSource is
-					// busy, so this yield break is not reached.
-					if(audio.isPlaying)
-					yield break;
-					
 					// Random.Range with int arguments excludes the upper bound, so every index is
 					// valid, but an empty array would make the index 0 out of range.
 					audio.clip = wimpyDialogue[Random.Range(0, wimpyDialogue.Length)];
@@ -32,9 +27,6 @@ public partial class WaveSpawner : MonoBehaviour {
 		
 		if(PlayerPrefs.GetInt("Medium")==1 && !audio.isPlaying)
 				{
-				if(audio.isPlaying)
-					yield break;
-					
 					audio.clip = recruitDialogue[Random.Range(0, recruitDialogue.Length)];
 
 				audio.Play();
@@ -42,9 +34,6 @@ public partial class WaveSpawner : MonoBehaviour {
 				
 		if(PlayerPrefs.GetInt("Hard")==1 && !audio.isPlaying)
 				{
-					if(audio.isPlaying)
-					yield break;
-					
 					audio.clip = heroicDialogue[Random.Range(0, heroicDialogue.Length)];
 
 				audio.Play();
@@ -52,9 +41,6 @@ public partial class WaveSpawner : MonoBehaviour {
 				
 		if(PlayerPrefs.GetInt("Expert")==1 && !audio.isPlaying)
 				{
-					if(audio.isPlaying)
-					yield break;
-					
 					audio.clip = eliteDialogue[Random.Range(0, eliteDialogue.Length)];
 
 				audio.Play();
