@@ -138,11 +138,14 @@ public class PauseGameMainMenu : MonoBehaviour {
 				InStatisticsMenu = false;
 			}
 			// Controls replaces the options panel instead of stacking on it; its Return button
-			// puts the options flag back. The tab flag stays set, so that tab's widgets are still
-			// drawn under the controls panel.
+			// puts the options panel back on the graphics tab.
 			if(GUI.Button (new Rect(Screen.width/2 - 335,Screen.height/2 + 190, 130, 45), "Controls")) {
 			InOptionsMenu = false;
 			InControlsMenu = true;
+			InGraphicsMenu = false;
+			InSoundMenu = false;
+			InGameplayMenu = false;
+			InStatisticsMenu = false;
 			}
 			
 			// graphics button
@@ -226,6 +229,7 @@ public class PauseGameMainMenu : MonoBehaviour {
 			if(GUI.Button (new Rect(Screen.width/2 - 335,Screen.height/2 - 247, 130, 45), "Return")) {
 			InControlsMenu = false;
 			InOptionsMenu = true;
+			InGraphicsMenu = true;
 			}
 			}
 			

@@ -62,9 +62,10 @@ public class HubPauseTests : World
 		Assert.True(Screen.fullScreen);
 		Click("Controls");
 		Assert.True(Shows("V to Kick"));
+		Assert.False(Shows("FULLSCREEN"));
 		Click("Return");
 		Host.Frame();
-		Assert.True(Shows("STATISTICS"));
+		Assert.True(Shows("STATISTICS") && Shows("OVERALL QUALITY"));
 	}
 
 	[Fact]
