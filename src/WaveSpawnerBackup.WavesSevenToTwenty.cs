@@ -199,11 +199,12 @@ public partial class WaveSpawnerBackup : MonoBehaviour
         wave1 = false; wave2 = false; wave3 = false; wave4 = false; wave5 = false; wave6 = false; wave7 = false; wave8 = false; wave9 = false; wave10 = true; wave11 = false; wave12 = false; wave13 = false; wave14 = false; wave15 = false; wave16 = false; wave17 = false; wave18 = false; wave19 = false; wave20 = false;
         amountEnemies = 20;
         amountEnemiesCrawlers = 3;
-        // 20 lasers + 3 crawlers = 23.
+        // 20 enemies + 3 crawlers = 23.
         this.enemiesAlive = 23;
         StartCoroutine(MusicRise());
-        StartCoroutine(EnemySpawnWaveEight());
-		StartCoroutine(CrawlerSpawnWaveEight());
+        // The counted round-eight spawners: the ones above loop only while wave8 is set.
+        StartCoroutine(new EnemySpawnWaveEightRoutine(this).GetEnumerator());
+		StartCoroutine(new CrawlerSpawnWaveEightRoutine(this).GetEnumerator());
     }
     
     /// <summary>
@@ -504,6 +505,9 @@ public partial class WaveSpawnerBackup : MonoBehaviour
         amountEnemiesCrawlers = 5;
         this.enemiesAlive = 40;
         StartCoroutine(MusicRise());
+        // Round fifteen has no spawners of its own; it runs round fourteen's counted ones.
+        StartCoroutine(new EmptyWaveSequence(this).GetEnumerator());
+		StartCoroutine(new CrawlerSpawnWaveFourteenRoutine(this).GetEnumerator());
     }
     
     /// <summary>

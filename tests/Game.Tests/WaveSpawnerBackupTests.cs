@@ -19,6 +19,8 @@ public class WaveSpawnerBackupTests : Mission
 		spawner.spawnPoints = Points("Ghoul Point", -5, 5);
 		spawner.enemyPrefabs = new[] { Enemy("Ghoul", "Enemy") };
 		spawner.Crawler = Enemy("Crawler", "Enemy");
+		spawner.crawlerPoints = Points("Crawler Point", 0);
+		spawner.crawlerPrefabs = new[] { spawner.Crawler };
 		spawner.Laser = spawner.LaserBlue = Enemy("Laser", "Enemy");
 		spawner.DropShip = Enemy("DropShip", "Enemyorb");
 		GameObject.Find("DropCrackEffect").renderer.enabled = false;
@@ -59,6 +61,20 @@ public class WaveSpawnerBackupTests : Mission
 	}
 
 	[Fact]
+	public void WaveTenSpawnsItsEnemiesAndCrawlers()
+	{
+		Landing();
+		Host.Run(6.1f);
+		Cleared(spawner, 9);
+		Host.Run(26);
+		Assert.True(spawner.wave10);
+		Assert.Equal(23, spawner.enemiesAlive);
+		Host.Run(10);
+		Assert.Equal(3, Count("Ghoul(Clone)"));
+		Assert.Equal(2, Count("Crawler(Clone)"));
+	}
+
+	[Fact]
 	public void ClearingWaveFifteenLeadsToWaveSixteen()
 	{
 		Landing();
@@ -67,6 +83,9 @@ public class WaveSpawnerBackupTests : Mission
 		Host.Run(26);
 		Assert.True(spawner.wave15);
 		Assert.Equal("15", Text("WaveText"));
+		Host.Run(10);
+		Assert.True(Count("Ghoul(Clone)") > 0);
+		Assert.Equal(3, Count("Crawler(Clone)"));
 		spawner.enemiesAlive = 0;
 		Host.Frame();
 		Assert.Equal(16, PlayerPrefs.GetInt("WaveNumber"));
