@@ -874,7 +874,7 @@ amountEnemies = 30;
 amountEnemiesCrawlers = 10;
 // Orbs first appear in wave fifteen, with one per wave here and in wave sixteen.
 amountEnemiesOrbs = 1;
-enemiesAlive = 40;
+enemiesAlive = 41;
 
 //Playing Monster music
 StartCoroutine( MusicRise() );

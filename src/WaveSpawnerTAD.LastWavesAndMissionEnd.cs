@@ -46,6 +46,7 @@ public partial class WaveSpawnerTAD : UnityEngine.MonoBehaviour
 		// Waits for the Countdown coroutine to finish before the wave state changes, so the
 		// station stays open during the countdown.
 		yield return StartCoroutine("Countdown");
+		roundRunning = true;
 		// The upgrade station is locked by swapping the two indicator lights, lowering the station
 		// and showing its decoy; every wave repeats these four steps.
 		UnityEngine.GameObject.Find("UpgradeUn-Available").light.enabled = true;
@@ -85,9 +86,6 @@ public partial class WaveSpawnerTAD : UnityEngine.MonoBehaviour
 		StartCoroutine_Auto(CrawlerSpawnWaveFourteen());
 	}
 	
-	/// <summary>
-	/// Unlike wave fifteen, this wave sets roundRunning itself after the countdown.
-	/// </summary>
 	public virtual    IEnumerator WaveSixteen()
 	{
 		yield return StartCoroutine("Countdown");
